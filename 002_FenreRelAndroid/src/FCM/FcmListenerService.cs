@@ -1,0 +1,12 @@
+using Java.IO;
+
+
+namespace FenreRelAndroid.FCM
+{
+    internal class FcmListenerService
+    {
+        public FcmListenerService()
+        {
+        }
+    }
+}

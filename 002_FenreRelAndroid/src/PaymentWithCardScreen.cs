@@ -1,0 +1,21 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Com.Stripe.Android.Model;
+using Com.Stripe.Android;
+
+using Android.Support.V7.App;
+using Android.Views;
+using Android.Widget;
+
+namespace FenreRelAndroid
+{
+    [Activity (Label = "PaymentWithCardScreen")]			
+    public class PaymentWithCardScreen : Activity
+    {
+        protected override void OnCreate (Bundle savedInstanceState)
+        {
+            base.OnCreate (savedInstanceState);
+        }
+    }
+}

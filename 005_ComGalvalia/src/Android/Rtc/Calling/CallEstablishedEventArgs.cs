@@ -1,0 +1,19 @@
+namespace Com.Galvalia.Android.Rtc.Calling
+{
+	public class CallEstablishedEventArgs : System.EventArgs
+	{
+		private ICall p0;
+
+		public CallEstablishedEventArgs(ICall p0)
+		{
+			this.p0 = p0;
+		}
+		public ICall P0
+		{
+			get
+			{
+				return p0;
+			}
+		}
+	}
+}

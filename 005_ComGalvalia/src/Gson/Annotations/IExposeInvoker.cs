@@ -1,0 +1,35 @@
+using System.Runtime.CompilerServices;
+using Android.Runtime;
+using Java.Interop;
+using Java.Lang;
+
+namespace Com.Galvalia.Gson.Annotations {
+	partial class IExposeInvoker
+	{
+
+		#region I_methods_deserialize__Z
+
+		public bool Deserialize ()
+		{
+			const string __id = "deserialize.()Z";
+
+			var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod (__id, this, null);
+			var __rsval = __rm;
+
+			return __rsval;
+		}
+		#endregion
+		#region I_methods_serialize__Z
+
+		public bool Serialize ()
+		{
+			const string __id = "serialize.()Z";
+
+			var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod (__id, this, null);
+			var __rsval = __rm;
+
+			return __rsval;
+		}
+		#endregion
+	}
+}

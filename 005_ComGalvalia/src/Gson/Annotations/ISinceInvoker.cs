@@ -1,0 +1,23 @@
+using System.Runtime.CompilerServices;
+using Android.Runtime;
+using Java.Interop;
+using Java.Lang;
+
+namespace Com.Galvalia.Gson.Annotations {
+	partial class ISinceInvoker
+	{
+
+		#region I_methods_value__D
+
+		public double Value ()
+		{
+			const string __id = "value.()D";
+
+			var __rm = _members.InstanceMethods.InvokeAbstractDoubleMethod (__id, this, null);
+			var __rsval = __rm;
+
+			return __rsval;
+		}
+		#endregion
+	}
+}
