@@ -54,5 +54,10 @@ namespace FenreRel.Core
         /// time, so a change affects the next call.
         /// </summary>
         public static string API_URL { get; set; } = "https://dating-api.example";
+
+        /// <summary>
+        /// Address of the Google web services (distance matrix, directions), read the same way.
+        /// </summary>
+        public static string GOOGLE_API_URL { get; set; } = "https://maps.googleapis.com";
     }
 }

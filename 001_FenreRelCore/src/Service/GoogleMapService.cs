@@ -42,7 +42,7 @@ namespace FenreRel.Core.Service
             // Inserts the three arguments unchanged and asks for imperial units; origins and
             // destinations are expected as text such as "40.7,-74.0", and the mode is passed
             // straight to the service.
-            string url = "https://maps.googleapis.com/maps/api/distancematrix/json?units=imperial&origins=" + sourceLatLong + "&mode=" + travlingMode + "&destinations=" + destinationLatLong + "&key=YOUR_GOOGLE_MAPS_API_KEY"; 
+            string url = EnvironmentSetting.GOOGLE_API_URL + "/maps/api/distancematrix/json?units=imperial&origins=" + sourceLatLong + "&mode=" + travlingMode + "&destinations=" + destinationLatLong + "&key=YOUR_GOOGLE_MAPS_API_KEY"; 
             try
             {
                 using (var client = new HttpClient())
