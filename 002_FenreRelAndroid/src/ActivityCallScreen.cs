@@ -7,6 +7,7 @@ using Android.Content;
 using Android.OS;
 using Android.Widget;
 using Android.Media;
+using FenreRel.Core;
 using FenreRel.Core.Service;
 using Com.Galvalia.Android.Rtc.Calling;
 using Com.Galvalia.Android.Rtc.Utils;

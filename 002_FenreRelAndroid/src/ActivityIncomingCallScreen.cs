@@ -18,6 +18,7 @@ using Android.Support.V4.Content.Res;
 using Com.Galvalia.Android.Rtc;
 using FenreRel.Core.Model;
 using Android.Util;
+using FenreRel.Core;
 using FenreRel.Core.Service;
 
 namespace FenreRelAndroid

@@ -1,4 +1,3 @@
-using Helpers;
 using Android.Widget;
 using Android.Support.V7.App;
 using Android.Content;
@@ -9,7 +8,6 @@ using Android.Support.V4.App;
 using Android.Views;
 using Android.Support.V7.Widget;
 using Android.Views.Animations;
-using FenreRelAndroid.FindMatchesSystemClasses;
 
 namespace FenreRelAndroid {
 	class BAPhotoSelectActivity {

@@ -13,7 +13,6 @@ using FenreRel.Core.Model;
 using Android.Support.V7.Widget;
 using FenreRelAndroid.adapters;
 using Android.Views;
-using FenreRel.Core.Api;
 using Newtonsoft.Json;
 using Android.Support.V4.Content;
 using Android.Support.V4.App;

@@ -18,7 +18,6 @@ using Android.Support.V4.View;
 using Android.Support.V4.Content;
 using Android.Graphics;
 using FenreRel.Core.Model;
-using FenreRel.Core.AppServices;
 
 namespace FenreRelAndroid
 {

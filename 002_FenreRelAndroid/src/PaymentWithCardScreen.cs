@@ -1,8 +1,6 @@
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Com.Stripe.Android.Model;
-using Com.Stripe.Android;
 
 using Android.Support.V7.App;
 using Android.Views;

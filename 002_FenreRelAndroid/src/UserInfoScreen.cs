@@ -36,12 +36,10 @@ using Com.Galvalia.Android.Rtc.Calling;
 using Android.Database;
 using Android.Provider;
 using Android.Preferences;
-using FenreRel.Services;
 using Android.Content.PM;
 using Java.Util;
 using Android.Media;
 using Android.Support.V7.App;
-using Com.Hujiang.Smiley;
 
 namespace FenreRelAndroid
 {

@@ -106,6 +106,17 @@ namespace FenreRel.Backend
                 }
             });
 
+            app.MapGet("/api/ListingAPI/GetUserImages", (HttpContext ctx, long userId) =>
+            {
+                if (Caller(ctx, store) == null) return Denied;
+                var m = store.ById(userId);
+                if (m == null) return Invalid("Unknown member: " + userId);
+                return Results.Json(new GetImagesModel
+                {
+                    profile_pic_list = m.Photos.Select((p, i) => new Profile_pic_list { id = m.Id * 100 + i + 1, user_id = m.Id, image = p }).ToList()
+                });
+            });
+
             app.MapGet("/api/FaqAPI/GetFaq", () => Results.Json(store.Faqs));
 
             app.MapPost("/api/UserDetailAPI/ReportUser", (ReportModel model) =>

@@ -63,6 +63,27 @@ namespace FenreRel.Core.Service
             }
         }
 
+        public async Task<GetImagesModel> GetUserImages(string userId, string token)
+        {
+            using (HttpClient client = new HttpClient())
+            {
+                try
+                {
+                    client.DefaultRequestHeaders.Clear();
+                    client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token);
+                    string url = EnvironmentSetting.API_URL + "/api/ListingAPI/GetUserImages?userId=" + userId;
+                    HttpResponseMessage response = await client.GetAsync(url);
+                    var responseString = await response.Content.ReadAsStringAsync();
+                    var resObj = JsonConvert.DeserializeObject<GetImagesModel>(responseString);
+                    return resObj;
+                }
+                catch (Exception ex)
+                {
+                    throw ex;
+                }
+            }
+        }
+
         public async Task<List<ModelFaq>> GetFaqList()
         {
             using (HttpClient client = new HttpClient())

@@ -9,7 +9,7 @@ namespace Com.Galvalia.Gson.Annotations {
 
 		#region I_methods_deserialize__Z
 
-		public bool Deserialize ()
+		public unsafe bool Deserialize ()
 		{
 			const string __id = "deserialize.()Z";
 
@@ -21,7 +21,7 @@ namespace Com.Galvalia.Gson.Annotations {
 		#endregion
 		#region I_methods_serialize__Z
 
-		public bool Serialize ()
+		public unsafe bool Serialize ()
 		{
 			const string __id = "serialize.()Z";
 

@@ -10,7 +10,7 @@ namespace Com.Galvalia.Gson.Annotations {
 
 		#region I_methods_nullSafe__Z
 
-		public bool NullSafe ()
+		public unsafe bool NullSafe ()
 		{
 			const string __id = "nullSafe.()Z";
 
@@ -22,7 +22,7 @@ namespace Com.Galvalia.Gson.Annotations {
 		#endregion
 		#region I_methods_value__Ljava_lang_Class_
 
-		public global::Java.Lang.Class Value ()
+		public unsafe global::Java.Lang.Class Value ()
 		{
 			const string __id = "value.()Ljava/lang/Class;";
 

@@ -10,7 +10,7 @@ namespace Com.Galvalia.Gson.Annotations {
 
 		#region I_methods_alternate___3Ljava_lang_String_
 
-		public string[] Alternate ()
+		public unsafe string[] Alternate ()
 		{
 			const string __id = "alternate.()[Ljava/lang/String;";
 
@@ -20,7 +20,7 @@ namespace Com.Galvalia.Gson.Annotations {
 		#endregion
 		#region I_methods_value__Ljava_lang_String_
 
-		public string Value ()
+		public unsafe string Value ()
 		{
 			const string __id = "value.()Ljava/lang/String;";
 

@@ -9,7 +9,7 @@ namespace Com.Galvalia.Gson.Annotations {
 
 		#region I_methods_value__D
 
-		public double Value ()
+		public unsafe double Value ()
 		{
 			const string __id = "value.()D";
 

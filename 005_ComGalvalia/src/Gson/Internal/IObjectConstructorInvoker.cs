@@ -10,7 +10,7 @@ namespace Com.Galvalia.Gson.Internal {
 
 		#region I_methods_construct__Ljava_lang_Object_
 
-		public Java.Lang.Object Construct ()
+		public unsafe Java.Lang.Object Construct ()
 		{
 			const string __id = "construct.()Ljava/lang/Object;";
 

@@ -16,8 +16,8 @@ using Android.Runtime;
 
 namespace Com.Galvalia.Android.Rtc.Calling {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvalia.android.rtc.calling']/interface[@name='CallClient']"
-	[global::Android.Runtime.Register ("com/galvalia/android/rtc/calling/CallClient", DoNotGenerateAcw=true)]
-	public partial interface ICallClient : global::Android.Runtime.IJavaObject {
+	[global::Android.Runtime.Register ("com/galvalia/android/rtc/calling/CallClient", "", "Com.Galvalia.Android.Rtc.Calling.ICallClientInvoker")]
+	public partial interface ICallClient : global::Android.Runtime.IJavaObject, global::System.IDisposable {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvalia.android.rtc.calling']/interface[@name='CallClient']/method[@name='addCallClientListener' and count(parameter)=1 and parameter[1][@type='com.galvalia.android.rtc.calling.CallClientListener']]"
 		[Register ("addCallClientListener", "(Lcom/galvalia/android/rtc/calling/CallClientListener;)V", "GetAddCallClientListener_Lcom_galvalia_android_rtc_calling_CallClientListener_Handler:Com.Galvalia.Android.Rtc.Calling.ICallClientInvoker, sinchaarBinding")]
 		void AddCallClientListener (global::Com.Galvalia.Android.Rtc.Calling.ICallClientListener p0);

@@ -17,6 +17,6 @@ namespace Com.Galvalia.Android.Rtc.Calling
 		void OnCallProgressing (ICall p0);
 
 		[global::Android.Runtime.Register ("onShouldSendPushNotification", "(Lcom/galvalia/android/rtc/calling/Call;Ljava/util/List;)V", "GetOnShouldSendPushNotification_Lcom_galvalia_android_rtc_calling_Call_Ljava_util_List_Handler:Com.Galvalia.Android.Rtc.Calling.ICallListenerInvoker, zendaLix")]
-		void OnShouldSendPushNotification (ICall p0, global::System.Collections.Generic.IList<global::Com.Galvalia.Android.Rtc.Calling.IPushPair> p1);
+		void OnShouldSendPushNotification (ICall p0, global::System.Collections.Generic.IList<global::Com.Galvalia.Android.Rtc.IPushPair> p1);
 	}
 }

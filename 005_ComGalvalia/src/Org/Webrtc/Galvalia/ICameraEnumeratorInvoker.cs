@@ -29,7 +29,7 @@ namespace Org.Webrtc.Galvalia
 
         #region I_fields_getDeviceNames_
 
-        public string[] GetDeviceNames()
+        public unsafe string[] GetDeviceNames()
         {
             const string __id = "getDeviceNames.()[Ljava/lang/String;";
             var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod(__id, this, null);

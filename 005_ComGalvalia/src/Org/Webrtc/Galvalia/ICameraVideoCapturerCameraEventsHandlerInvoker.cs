@@ -48,7 +48,7 @@ namespace Org.Webrtc.Galvalia
 
         #region I_methods_onFirstFrameAvailable__V
 
-		public void OnFirstFrameAvailable()
+		public unsafe void OnFirstFrameAvailable()
         {
             const string __id = "onFirstFrameAvailable.()V";
 
@@ -58,7 +58,7 @@ namespace Org.Webrtc.Galvalia
 
         #region I_methods_onCameraClosed__V
 
-		public void OnCameraClosed()
+		public unsafe void OnCameraClosed()
         {
             const string __id = "onCameraClosed.()V";
 

@@ -10,7 +10,7 @@ namespace Org.Webrtc.Galvalia
     {
         #region I_methods_getSupportedFormats
 
-		public IList<CameraEnumerationAndroid.CaptureFormat> SupportedFormats
+		public unsafe IList<CameraEnumerationAndroid.CaptureFormat> SupportedFormats
         {
             get
             {
@@ -24,7 +24,7 @@ namespace Org.Webrtc.Galvalia
 
         #region I_methods_stopCapture__V
 
-        public void StopCapture()
+        public unsafe void StopCapture()
         {
             const string __id = "stopCapture.()V";
 
@@ -34,7 +34,7 @@ namespace Org.Webrtc.Galvalia
 
         #region I_methods_dispose__V
 
-        public void Dispose()
+        public unsafe void Dispose()
         {
             const string __id = "dispose.()V";
 

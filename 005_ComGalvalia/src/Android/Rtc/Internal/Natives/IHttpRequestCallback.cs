@@ -6,7 +6,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvalia.android.rtc.internal.natives']/interface[@name='HttpRequestCallback']"
 	[Register ("com/galvalia/android/rtc/internal/natives/HttpRequestCallback", "", "Com.Galvalia.Android.Rtc.Internal.Natives.IHttpRequestCallbackInvoker")]
-	public partial interface IHttpRequestCallback : global::Java.Lang.IObject
+	public partial interface IHttpRequestCallback : global::Android.Runtime.IJavaObject, global::System.IDisposable
 	{
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvalia.android.rtc.internal.natives']/interface[@name='HttpRequestCallback']/method[@name='completed' and count(parameter)=5 and parameter[1][@type='int'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='int'] and parameter[4][@type='java.lang.String'] and parameter[5][@type='java.lang.String']]"

@@ -8,7 +8,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvalia.android.rtc.internal.natives']/interface[@name='MessagingEventListener']"
 	[Register ("com/galvalia/android/rtc/internal/natives/MessagingEventListener", "", "Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerInvoker")]
-	public partial interface IMessagingEventListener : global::Java.Lang.IObject
+	public partial interface IMessagingEventListener : global::Android.Runtime.IJavaObject, global::System.IDisposable
 	{
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvalia.android.rtc.internal.natives']/interface[@name='MessagingEventListener']/method[@name='onIncomingMessage' and count(parameter)=1 and parameter[1][@type='com.galvalia.android.rtc.internal.natives.jni.NativeMessage']]"

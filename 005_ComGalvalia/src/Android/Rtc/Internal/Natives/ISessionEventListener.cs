@@ -21,7 +21,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives {
 		unsafe void OnProgressing (global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.Session p0);
 
 		[Register ("onPushData", "(Lcom/galvalia/android/rtc/internal/natives/jni/Session;Ljava/util/List;)V", "GetOnPushData_Lcom_galvalia_android_rtc_internal_natives_jni_Session_Ljava_util_List_Handler:Com.Galvalia.Android.Rtc.Internal.Natives.ISessionEventListenerInvoker, sinchaarBinding")]
-		unsafe void OnPushData (global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.Session p0, IList<global::Com.Galvalia.Android.Rtc.Internal.Natives.IPushPair> p1);
+		unsafe void OnPushData (global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.Session p0, IList<global::Com.Galvalia.Android.Rtc.IPushPair> p1);
 
 		[Register ("onSignalStrength", "(Lcom/galvalia/android/rtc/internal/natives/jni/Session;IIII)V", "GetOnSignalStrength_Lcom_galvalia_android_rtc_internal_natives_jni_Session_IIIIHandler:Com.Galvalia.Android.Rtc.Internal.Natives.ISessionEventListenerInvoker, sinchaarBinding")]
 		unsafe void OnSignalStrength (global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.Session p0, int p1, int p2, int p3, int p4);

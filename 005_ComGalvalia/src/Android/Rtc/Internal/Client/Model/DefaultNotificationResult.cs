@@ -5,7 +5,7 @@ using Java.Interop;
 
 namespace Com.Galvalia.Android.Rtc.Internal.Client.Model {
 	[global::Android.Runtime.Register ("com/galvalia/android/rtc/internal/client/model/DefaultNotificationResult", DoNotGenerateAcw=true)]
-	public class DefaultNotificationResult : global::Java.Lang.Object, global::Com.Galvalia.Android.Rtc.Internal.Client.Model.INotificationResult {
+	public class DefaultNotificationResult : global::Java.Lang.Object, global::Com.Galvalia.Android.Rtc.INotificationResult {
 
 		[Register ("CALL")]
 		public const int Call = (int) 1;

@@ -12,9 +12,9 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 
 		// event IncomingMessage
 
-		public event global::System.EventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IncomingMessageEventArgs> IncomingMessage {
+		public event global::System.EventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.IncomingMessageEventArgs> IncomingMessage {
 			add {
-				Java.Interop.EventHelper.AddEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor> (
+				Java.Interop.EventHelper.AddEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor> (
 						ref weak_implementor_SetEventListener,
 						__CreateIMessagingEventListenerImplementor,
 						SetEventListener,
@@ -22,9 +22,9 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 				);
 			}
 			remove {
-				Java.Interop.EventHelper.RemoveEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor> (
+				Java.Interop.EventHelper.RemoveEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor> (
 						ref weak_implementor_SetEventListener,
-						evt => global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor.__IsEmpty (evt),
+						evt => global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor.__IsEmpty (evt),
 						__v => SetEventListener (null),
 						__h => __h.OnIncomingMessageHandler -= value
 				);
@@ -33,9 +33,9 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 
 		// event MessageDelivered
 
-		public event global::System.EventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.MessageDeliveredEventArgs> MessageDelivered {
+		public event global::System.EventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.MessageDeliveredEventArgs> MessageDelivered {
 			add {
-				Java.Interop.EventHelper.AddEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor> (
+				Java.Interop.EventHelper.AddEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor> (
 						ref weak_implementor_SetEventListener,
 						__CreateIMessagingEventListenerImplementor,
 						SetEventListener,
@@ -43,9 +43,9 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 				);
 			}
 			remove {
-				Java.Interop.EventHelper.RemoveEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor> (
+				Java.Interop.EventHelper.RemoveEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor> (
 						ref weak_implementor_SetEventListener,
-						evt => global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor.__IsEmpty (evt),
+						evt => global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor.__IsEmpty (evt),
 						__v => SetEventListener (null),
 						__h => __h.OnMessageDeliveredHandler -= value
 				);
@@ -54,9 +54,9 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 
 		// event MessageFailed
 
-		public event global::System.EventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.MessageFailedEventArgs> MessageFailed {
+		public event global::System.EventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.MessageFailedEventArgs> MessageFailed {
 			add {
-				Java.Interop.EventHelper.AddEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor> (
+				Java.Interop.EventHelper.AddEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor> (
 						ref weak_implementor_SetEventListener,
 						__CreateIMessagingEventListenerImplementor,
 						SetEventListener,
@@ -64,9 +64,9 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 				);
 			}
 			remove {
-				Java.Interop.EventHelper.RemoveEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor> (
+				Java.Interop.EventHelper.RemoveEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor> (
 						ref weak_implementor_SetEventListener,
-						evt => global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor.__IsEmpty (evt),
+						evt => global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor.__IsEmpty (evt),
 						__v => SetEventListener (null),
 						__h => __h.OnMessageFailedHandler -= value
 				);
@@ -75,9 +75,9 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 
 		// event MessageSent
 
-		public event global::System.EventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.MessageSentEventArgs> MessageSent {
+		public event global::System.EventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.MessageSentEventArgs> MessageSent {
 			add {
-				Java.Interop.EventHelper.AddEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor> (
+				Java.Interop.EventHelper.AddEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor> (
 						ref weak_implementor_SetEventListener,
 						__CreateIMessagingEventListenerImplementor,
 						SetEventListener,
@@ -85,9 +85,9 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 				);
 			}
 			remove {
-				Java.Interop.EventHelper.RemoveEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor> (
+				Java.Interop.EventHelper.RemoveEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor> (
 						ref weak_implementor_SetEventListener,
-						evt => global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor.__IsEmpty (evt),
+						evt => global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor.__IsEmpty (evt),
 						__v => SetEventListener (null),
 						__h => __h.OnMessageSentHandler -= value
 				);
@@ -96,9 +96,9 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 
 		// event ShouldSendPushData
 
-		public event global::System.EventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.ShouldSendPushDataEventArgs> ShouldSendPushData {
+		public event global::System.EventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.ShouldSendPushDataEventArgs> ShouldSendPushData {
 			add {
-				Java.Interop.EventHelper.AddEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor> (
+				Java.Interop.EventHelper.AddEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor> (
 						ref weak_implementor_SetEventListener,
 						__CreateIMessagingEventListenerImplementor,
 						SetEventListener,
@@ -106,9 +106,9 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 				);
 			}
 			remove {
-				Java.Interop.EventHelper.RemoveEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor> (
+				Java.Interop.EventHelper.RemoveEventHandler<global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener, global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor> (
 						ref weak_implementor_SetEventListener,
-						evt => global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor.__IsEmpty (evt),
+						evt => global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor.__IsEmpty (evt),
 						__v => SetEventListener (null),
 						__h => __h.OnShouldSendPushDataHandler -= value
 				);
@@ -236,7 +236,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 		static IntPtr id_setEventListener_Lcom_galvalia_android_rtc_internal_natives_MessagingEventListener_;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvalia.android.rtc.internal.natives.jni']/class[@name='Messaging']/method[@name='setEventListener' and count(parameter)=1 and parameter[1][@type='com.galvalia.android.rtc.internal.natives.MessagingEventListener']]"
 		[Register ("setEventListener", "(Lcom/galvalia/android/rtc/internal/natives/MessagingEventListener;)V", "GetSetEventListener_Lcom_galvalia_android_rtc_internal_natives_MessagingEventListener_Handler")]
-		public virtual unsafe void SetEventListener (global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener p0)
+		public virtual unsafe void SetEventListener (global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener p0)
 		{
 			if (id_setEventListener_Lcom_galvalia_android_rtc_internal_natives_MessagingEventListener_ == IntPtr.Zero)
 				id_setEventListener_Lcom_galvalia_android_rtc_internal_natives_MessagingEventListener_ = JNIEnv.GetMethodID (class_ref, "setEventListener", "(Lcom/galvalia/android/rtc/internal/natives/MessagingEventListener;)V");
@@ -262,7 +262,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 		static void n_SetEventListener_Lcom_galvalia_android_rtc_internal_natives_MessagingEventListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.Messaging __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.Messaging> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener p0 = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener p0 = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetEventListener (p0);
 		}
 
@@ -298,9 +298,9 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives.Jni
 		}
 
 		global::System.WeakReference weak_implementor_SetEventListener;
-		global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor __CreateIMessagingEventListenerImplementor ()
+		global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor __CreateIMessagingEventListenerImplementor ()
 		{
-			return new global::Com.Galvalia.Android.Rtc.Internal.Natives.Jni.IMessagingEventListenerImplementor (this);
+			return new global::Com.Galvalia.Android.Rtc.Internal.Natives.IMessagingEventListenerImplementor (this);
 		}
 	}
 }

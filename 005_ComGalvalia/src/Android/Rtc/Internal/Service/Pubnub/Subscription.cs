@@ -202,7 +202,6 @@ namespace Com.Galvalia.Android.Rtc.Internal.Service.Pubnub
 			return cb_getChannels;
 		}
 		
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n_GetChannels (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Galvalia.Android.Rtc.Internal.Service.Pubnub.Subscription __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Internal.Service.Pubnub.Subscription> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -216,7 +215,6 @@ namespace Com.Galvalia.Android.Rtc.Internal.Service.Pubnub
 			return cb_getSubscriptionKey;
 		}
 		
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n_GetSubscriptionKey (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Galvalia.Android.Rtc.Internal.Service.Pubnub.Subscription __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Internal.Service.Pubnub.Subscription> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -230,7 +228,6 @@ namespace Com.Galvalia.Android.Rtc.Internal.Service.Pubnub
 			return cb_getTimeOffsetOnSubscribeInMs;
 		}
 		
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static int n_GetTimeOffsetOnSubscribeInMs (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Galvalia.Android.Rtc.Internal.Service.Pubnub.Subscription __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Internal.Service.Pubnub.Subscription> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -244,7 +241,6 @@ namespace Com.Galvalia.Android.Rtc.Internal.Service.Pubnub
 			return cb_getTimeToken;
 		}
 		
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
 		static IntPtr n_GetTimeToken (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Galvalia.Android.Rtc.Internal.Service.Pubnub.Subscription __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Internal.Service.Pubnub.Subscription> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);

@@ -1,0 +1,65 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Galvalia.Gson {
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvalia.gson']/interface[@name='JsonDeserializationContext']"
+	[Register ("com/galvalia/gson/JsonDeserializationContext", "", "Com.Galvalia.Gson.IJsonDeserializationContextInvoker")]
+	public partial interface IJsonDeserializationContext : IJavaObject, IDisposable {
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvalia.gson']/interface[@name='JsonDeserializationContext']/method[@name='deserialize']"
+		[Register ("deserialize", "(Lcom/galvalia/gson/JsonElement;Ljava/lang/reflect/Type;)Ljava/lang/Object;", "GetDeserializeHandler:Com.Galvalia.Gson.IJsonDeserializationContextInvoker, sinchaarBinding")]
+		Java.Lang.Object Deserialize (global::Com.Galvalia.Gson.JsonElement p0, global::Java.Lang.Reflect.IType p1);
+	}
+
+	[global::Android.Runtime.Register ("com/galvalia/gson/JsonDeserializationContext", DoNotGenerateAcw=true)]
+	internal partial class IJsonDeserializationContextInvoker : global::Java.Lang.Object, IJsonDeserializationContext {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/galvalia/gson/JsonDeserializationContext", typeof (IJsonDeserializationContextInvoker));
+
+		static IntPtr java_class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		IntPtr class_ref;
+
+		public static IJsonDeserializationContext GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IJsonDeserializationContext> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+							JNIEnv.GetClassNameFromInstance (handle), "com.galvalia.gson.JsonDeserializationContext"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IJsonDeserializationContextInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+	}
+}

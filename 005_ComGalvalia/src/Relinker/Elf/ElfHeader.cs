@@ -1,0 +1,27 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Galvalia.Relinker.Elf {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.galvalia.relinker.elf']/class[@name='Elf.Header']"
+	[global::Android.Runtime.Register ("com/galvalia/relinker/elf/Elf$Header", DoNotGenerateAcw=true)]
+	public abstract partial class ElfHeader : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/galvalia/relinker/elf/Elf$Header", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (ElfHeader); }
+		}
+
+		protected ElfHeader (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

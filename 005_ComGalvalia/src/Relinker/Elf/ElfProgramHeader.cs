@@ -1,0 +1,27 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Galvalia.Relinker.Elf {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.galvalia.relinker.elf']/class[@name='Elf.ProgramHeader']"
+	[global::Android.Runtime.Register ("com/galvalia/relinker/elf/Elf$ProgramHeader", DoNotGenerateAcw=true)]
+	public abstract partial class ElfProgramHeader : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/galvalia/relinker/elf/Elf$ProgramHeader", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (ElfProgramHeader); }
+		}
+
+		protected ElfProgramHeader (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Globalization;
+using FenreRelAndroid.Base;
+
+namespace FenreRel.Tests
+{
+    /// <summary>The rules of BAUtilities that the screens rest on.</summary>
+    public class BAUtilitiesTests
+    {
+        [Theory]
+        [InlineData("anna@fenrerel.test", true)]
+        [InlineData("first.last+tag@mail.example.org", true)]
+        [InlineData("anna@", false)]
+        [InlineData("anna.fenrerel.test", false)]
+        [InlineData("anna @fenrerel.test", false)]
+        [InlineData("", false)]
+        public void IsValidEmail(string email, bool valid)
+        {
+            Assert.Equal(valid, BAUtilities.isValidEmail(email));
+        }
+
+        [Theory]
+        [InlineData(null, false)]
+        [InlineData("", false)]
+        [InlineData(" ", true)]
+        [InlineData("secret", true)]
+        public void IsValidText(string text, bool valid)
+        {
+            Assert.Equal(valid, BAUtilities.isValidText(text));
+        }
+
+        [Fact]
+        public void DateConversions_ReadTheServersFormat()
+        {
+            var previous = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                Assert.Equal("Dec 01, 18:05:PM", BAUtilities.getDateConversion("2026-12-01 18:05:09"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = previous;
+            }
+            var expected = new DateTime(2026, 12, 1, 18, 5, 9);
+            Assert.Equal(expected, BAUtilities.getDateConversionDate("2026-12-01 18:05:09"));
+            Assert.Equal(expected, BAUtilities.getDateConversionServer("2026-12-01 18:05:09"));
+        }
+
+        [Theory]
+        [InlineData("2026-12-01T18:05:09")]
+        [InlineData("01/12/2026 18:05")]
+        [InlineData("2026-12-01")]
+        public void DateConversions_RefuseAnyOtherFormat(string date)
+        {
+            Assert.Throws<FormatException>(() => BAUtilities.getDateConversion(date));
+            Assert.Throws<FormatException>(() => BAUtilities.getDateConversionDate(date));
+            Assert.Throws<FormatException>(() => BAUtilities.getDateConversionServer(date));
+        }
+
+        [Theory]
+        [InlineData("clip.mp4", ".mp4")]
+        [InlineData("PHOTO.JPG", ".JPG")]
+        [InlineData("archive.tar.gz", ".gz")]
+        [InlineData("noext", "")]
+        public void GetFileExt(string fileName, string extension)
+        {
+            Assert.Equal(extension, BAUtilities.getFileExt(fileName));
+        }
+    }
+}
