@@ -217,7 +217,7 @@ namespace FenreRelAndroid
         /// </summary>
         private string GetRequestURL(LatLng origin, LatLng dest, string mode)
         {
-            string url = "" + "https://maps.googleapis.com/maps/api/directions/json?origin=" +
+            string url = "" + EnvironmentSetting.GOOGLE_API_URL + "/maps/api/directions/json?origin=" +
                         +origin.Latitude + "," + origin.Longitude +
                         "&destination=" + dest.Latitude + "," + dest.Longitude +
                         "&mode=" + mode +
@@ -391,18 +391,18 @@ namespace FenreRelAndroid
 				
                 userNameInfo.Text = data.appUser.Name;
 
-                // A stored file name is turned into a full URL, so "a.jpg" becomes API_URL +
-                // "/media/user/a.jpg". The chat screen later receives this full URL.
+                // A stored file name is turned into a full URL, so "a.jpg" of member 2 becomes
+                // API_URL + "/media/user/2/a.jpg". The chat screen later receives this full URL.
                 if (data.appUser.MainProfileImage != null)
                 {
-                    data.appUser.MainProfileImage = EnvironmentSetting.API_URL + "/media/user/" + data.appUser.MainProfileImage;
+                    data.appUser.MainProfileImage = EnvironmentSetting.API_URL + "/media/user/" + data.appUser.UserID + "/" + data.appUser.MainProfileImage;
                 }
 
                 Picasso.With(this).Load(data.appUser.MainProfileImage).Into(profileImage);
 
                 blockUserId = data.appUser.UserID;
                 // The label shows the block state the server reports when the screen opens.
-                bool isBlocked = await objGoogleMapService.IsUserBlocked(blockUserId, _token.ToString());
+                bool isBlocked = await objGoogleMapService.IsUserBlocked(blockUserId, _token.access_token);
 
                 if (!isBlocked)
                 {
@@ -483,11 +483,11 @@ namespace FenreRelAndroid
         /// </summary>
         public async void blockThisUser()
         {
-            bool isBlocked = await objGoogleMapService.IsUserBlocked(blockUserId, _token.ToString());
+            bool isBlocked = await objGoogleMapService.IsUserBlocked(blockUserId, _token.access_token);
 
             if (!isBlocked)
             {
-                bool succress = await objGoogleMapService.BlockUser(blockUserId, _token.ToString());
+                bool succress = await objGoogleMapService.BlockUser(blockUserId, _token.access_token);
 
                 if (succress)
                 {
@@ -496,7 +496,7 @@ namespace FenreRelAndroid
             }
             else
             {
-                bool succress = await objGoogleMapService.UnBlockUser(blockUserId, _token.ToString());
+                bool succress = await objGoogleMapService.UnBlockUser(blockUserId, _token.access_token);
 
                 if (succress)
                 {

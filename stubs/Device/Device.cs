@@ -19,7 +19,8 @@ namespace FenreRel.Device
 
         public const string Help =
             "commands: tap <id> | type <id> <text> | back | row <list-id> <n> [tap <id>] | page <pager-id> <n>\n" +
-            "          menu <item-id> | dialog <button> | grant | refuse | plug | unplug | phone <1|2> | wait [ms] | pump | quit";
+            "          menu <item-id> | dialog <button> | video <id> <end|fail> | grant | refuse | plug | unplug | phone <1|2>\n" +
+            "          wait [ms] | pump | quit";
 
         // Phone 1 is switched on at once, phone 2 when first chosen; each launches the app's launcher.
         public void Start()
@@ -72,6 +73,11 @@ namespace FenreRel.Device
                     break;
                 case "page":
                     Phone.SwipeTo(words[1], int.Parse(words[2]));
+                    break;
+                case "video":
+                    if (words[2] != "end" && words[2] != "fail")
+                        throw new ArgumentException("video <id> end or video <id> fail");
+                    Phone.Find<VideoView>(words[1]).EndPlayback(words[2] == "fail");
                     break;
                 case "menu":
                     Phone.SelectMenuItem(words[1]);

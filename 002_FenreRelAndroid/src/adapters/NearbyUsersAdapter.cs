@@ -104,6 +104,7 @@ namespace FenreRelAndroid.adapters
                         intent.PutExtra("email", current.Email);
                         intent.PutExtra("image", current.MainProfileImage);
                         intent.PutExtra("deviceId", current.DeviceID);
+                        intent.PutExtra("validationCode", current.UserValidationCode);
                         intent.PutExtra("age", current.Age);
                         intent.PutExtra("city", current.City);
                         intent.PutExtra("distance", current.Distance);
