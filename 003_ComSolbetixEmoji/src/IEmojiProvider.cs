@@ -29,11 +29,6 @@ namespace Com.Solbetix.Emoji {
 
 		IntPtr class_ref;
 
-		public static IEmojiProvider GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<IEmojiProvider> (handle, transfer);
-		}
-
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))

@@ -37,11 +37,6 @@ namespace Com.Solbetix.Emoji {
 			get { return typeof (IRecentEmojiInvoker); }
 		}
 
-		public static global::Com.Solbetix.Emoji.IRecentEmoji GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<global::Com.Solbetix.Emoji.IRecentEmoji> (handle, transfer);
-		}
-
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))

@@ -26,20 +26,6 @@ namespace Com.Solbetix.Emoji.Emoji {
 		{
 		}
 
-		static IntPtr id_getBase;
-		public virtual unsafe global::Com.Solbetix.Emoji.Emoji.Emoji Base {
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.solbetix.emoji.emoji']/class[@name='Emoji']/method[@name='getBase' and count(parameter)=0]"
-			[Register ("getBase", "()Lcom/solbetix/emoji/emoji/Emoji;", "GetGetBaseHandler")]
-			get {
-				if (id_getBase == IntPtr.Zero)
-					id_getBase = JNIEnv.GetMethodID (class_ref, "getBase", "()Lcom/solbetix/emoji/emoji/Emoji;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::Com.Solbetix.Emoji.Emoji.Emoji> (JNIEnv.CallObjectMethod (Handle, id_getBase), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
-			}
-		}
-
 		static IntPtr id_getUnicode;
 		public virtual unsafe string Unicode {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.solbetix.emoji.emoji']/class[@name='Emoji']/method[@name='getUnicode' and count(parameter)=0]"

@@ -33,11 +33,6 @@ namespace Com.Solbetix.Emoji.Emoji {
 
 		IntPtr class_ref;
 
-		public static IEmojiCategory GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<IEmojiCategory> (handle, transfer);
-		}
-
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))

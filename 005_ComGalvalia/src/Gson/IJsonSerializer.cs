@@ -20,10 +20,6 @@ namespace Com.Galvalia.Gson {
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }
 		}
@@ -33,11 +29,6 @@ namespace Com.Galvalia.Gson {
 		}
 
 		IntPtr class_ref;
-
-		public static IJsonSerializer GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<IJsonSerializer> (handle, transfer);
-		}
 
 		static IntPtr Validate (IntPtr handle)
 		{

@@ -8,7 +8,6 @@ namespace Java.Lang
     [Register("java/lang/Object", DoNotGenerateAcw = true)]
     public partial class Object : IJavaObject, IJavaPeerable, IDisposable
     {
-        static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Object", typeof(Object));
 
         public Object()
         {
@@ -26,10 +25,6 @@ namespace Java.Lang
 
         public JniObjectReference PeerReference {
             get { return new JniObjectReference(Handle); }
-        }
-
-        public virtual JniPeerMembers JniPeerMembers {
-            get { return _members; }
         }
 
         protected virtual IntPtr ThresholdClass {

@@ -25,14 +25,11 @@ namespace Android.Runtime
         public string Connector { get; set; }
 
         public bool DoNotGenerateAcw { get; set; }
-
-        public int ApiSince { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
     public sealed partial class PreserveAttribute : Attribute
     {
-        public bool AllMembers;
 
         public bool Conditional;
     }

@@ -19,11 +19,6 @@ namespace Android.Runtime
             return cachedJniClassHandle;
         }
 
-        public static IntPtr FindClass(Type type)
-        {
-            return Jvm.JavaVM.FindClass(GetJniName(type));
-        }
-
         public static IntPtr GetMethodID(IntPtr kls, string name, string signature)
         {
             return Jvm.JavaVM.GetMethodID(kls, name, signature, false);
@@ -32,11 +27,6 @@ namespace Android.Runtime
         public static IntPtr GetStaticMethodID(IntPtr kls, string name, string signature)
         {
             return Jvm.JavaVM.GetMethodID(kls, name, signature, true);
-        }
-
-        public static IntPtr GetFieldID(IntPtr kls, string name, string signature)
-        {
-            return Jvm.JavaVM.GetFieldID(kls, name, signature);
         }
 
         public static IntPtr GetStaticFieldID(IntPtr kls, string name, string signature)
@@ -187,17 +177,6 @@ namespace Android.Runtime
                 return CallNonvirtualBooleanMethod(jobject, jclass, jmethod, p);
         }
 
-        public static unsafe bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return (bool)Jvm.JavaVM.CallStatic(jclass, jmethod, parms);
-        }
-
-        public static unsafe bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallStaticBooleanMethod(jclass, jmethod, p);
-        }
-
         public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
         {
             return Convert.ToInt32(Jvm.JavaVM.Call(jobject, jmethod, parms));
@@ -220,17 +199,6 @@ namespace Android.Runtime
                 return CallNonvirtualIntMethod(jobject, jclass, jmethod, p);
         }
 
-        public static unsafe int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToInt32(Jvm.JavaVM.CallStatic(jclass, jmethod, parms));
-        }
-
-        public static unsafe int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallStaticIntMethod(jclass, jmethod, p);
-        }
-
         public static unsafe long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
         {
             return Convert.ToInt64(Jvm.JavaVM.Call(jobject, jmethod, parms));
@@ -242,201 +210,9 @@ namespace Android.Runtime
                 return CallLongMethod(jobject, jmethod, p);
         }
 
-        public static unsafe long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToInt64(Jvm.JavaVM.Call(jobject, jmethod, parms));
-        }
-
-        public static unsafe long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallNonvirtualLongMethod(jobject, jclass, jmethod, p);
-        }
-
-        public static unsafe long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToInt64(Jvm.JavaVM.CallStatic(jclass, jmethod, parms));
-        }
-
-        public static unsafe long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallStaticLongMethod(jclass, jmethod, p);
-        }
-
-        public static unsafe float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToSingle(Jvm.JavaVM.Call(jobject, jmethod, parms));
-        }
-
-        public static unsafe float CallFloatMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallFloatMethod(jobject, jmethod, p);
-        }
-
-        public static unsafe float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToSingle(Jvm.JavaVM.Call(jobject, jmethod, parms));
-        }
-
-        public static unsafe float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallNonvirtualFloatMethod(jobject, jclass, jmethod, p);
-        }
-
-        public static unsafe float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToSingle(Jvm.JavaVM.CallStatic(jclass, jmethod, parms));
-        }
-
-        public static unsafe float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallStaticFloatMethod(jclass, jmethod, p);
-        }
-
-        public static unsafe double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToDouble(Jvm.JavaVM.Call(jobject, jmethod, parms));
-        }
-
-        public static unsafe double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallDoubleMethod(jobject, jmethod, p);
-        }
-
-        public static unsafe double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToDouble(Jvm.JavaVM.Call(jobject, jmethod, parms));
-        }
-
-        public static unsafe double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallNonvirtualDoubleMethod(jobject, jclass, jmethod, p);
-        }
-
-        public static unsafe double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToDouble(Jvm.JavaVM.CallStatic(jclass, jmethod, parms));
-        }
-
-        public static unsafe double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallStaticDoubleMethod(jclass, jmethod, p);
-        }
-
-        public static unsafe short CallShortMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToInt16(Jvm.JavaVM.Call(jobject, jmethod, parms));
-        }
-
-        public static unsafe short CallShortMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallShortMethod(jobject, jmethod, p);
-        }
-
-        public static unsafe short CallNonvirtualShortMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToInt16(Jvm.JavaVM.Call(jobject, jmethod, parms));
-        }
-
-        public static unsafe short CallNonvirtualShortMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallNonvirtualShortMethod(jobject, jclass, jmethod, p);
-        }
-
-        public static unsafe short CallStaticShortMethod(IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToInt16(Jvm.JavaVM.CallStatic(jclass, jmethod, parms));
-        }
-
-        public static unsafe short CallStaticShortMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallStaticShortMethod(jclass, jmethod, p);
-        }
-
-        public static unsafe sbyte CallByteMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToSByte(Jvm.JavaVM.Call(jobject, jmethod, parms));
-        }
-
-        public static unsafe sbyte CallByteMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallByteMethod(jobject, jmethod, p);
-        }
-
-        public static unsafe sbyte CallNonvirtualByteMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToSByte(Jvm.JavaVM.Call(jobject, jmethod, parms));
-        }
-
-        public static unsafe sbyte CallNonvirtualByteMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallNonvirtualByteMethod(jobject, jclass, jmethod, p);
-        }
-
-        public static unsafe sbyte CallStaticByteMethod(IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToSByte(Jvm.JavaVM.CallStatic(jclass, jmethod, parms));
-        }
-
-        public static unsafe sbyte CallStaticByteMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallStaticByteMethod(jclass, jmethod, p);
-        }
-
-        public static unsafe char CallCharMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToChar(Jvm.JavaVM.Call(jobject, jmethod, parms));
-        }
-
-        public static unsafe char CallCharMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallCharMethod(jobject, jmethod, p);
-        }
-
-        public static unsafe char CallNonvirtualCharMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToChar(Jvm.JavaVM.Call(jobject, jmethod, parms));
-        }
-
-        public static unsafe char CallNonvirtualCharMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallNonvirtualCharMethod(jobject, jclass, jmethod, p);
-        }
-
-        public static unsafe char CallStaticCharMethod(IntPtr jclass, IntPtr jmethod, JValue* parms)
-        {
-            return Convert.ToChar(Jvm.JavaVM.CallStatic(jclass, jmethod, parms));
-        }
-
-        public static unsafe char CallStaticCharMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            fixed (JValue* p = parms)
-                return CallStaticCharMethod(jclass, jmethod, p);
-        }
-
         public static IntPtr NewString(string text)
         {
             return Jvm.JavaVM.ToHandle(text);
-        }
-
-        public static IntPtr NewString(Java.Lang.String text)
-        {
-            return NewString(text?.ToString());
         }
 
         public static string GetString(IntPtr value, JniHandleOwnership transfer)
@@ -450,11 +226,6 @@ namespace Android.Runtime
         }
 
         public static IntPtr NewGlobalRef(IntPtr jobject)
-        {
-            return jobject;
-        }
-
-        public static IntPtr NewLocalRef(IntPtr jobject)
         {
             return jobject;
         }
@@ -514,11 +285,6 @@ namespace Android.Runtime
             for (int i = 0; i < java.Length; i++)
                 result.SetValue(Jvm.JavaVM.ToManaged(java.GetValue(i), element_type), i);
             return result;
-        }
-
-        public static T[] GetArray<T>(IntPtr array_ptr)
-        {
-            return (T[])GetArray(array_ptr, JniHandleOwnership.DoNotTransfer, typeof(T));
         }
 
         public static void CopyArray<T>(IntPtr src, T[] dest)

@@ -17,8 +17,6 @@ namespace Android.Runtime
         [FieldOffset(0)] internal double d;
         [FieldOffset(0)] internal IntPtr l;
 
-        public static JValue Zero = new JValue(IntPtr.Zero);
-
         public JValue(bool value) : this() { z = value ? (byte)1 : (byte)0; }
         public JValue(sbyte value) : this() { b = value; }
         public JValue(char value) : this() { c = value; }

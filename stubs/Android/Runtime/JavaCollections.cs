@@ -304,13 +304,6 @@ namespace Android.Runtime
             return handle == IntPtr.Zero ? null : new JavaArray<T>(handle, transfer);
         }
 
-        public static IntPtr ToLocalJniHandle(IList<T> items)
-        {
-            if (items == null)
-                return IntPtr.Zero;
-            return items is JavaArray<T> a ? a.Handle : JNIEnv.NewArray(items.ToArray());
-        }
-
         public T this[int index] {
             get { return (T)Jvm.JavaVM.ToManaged(Items.GetValue(index), typeof(T)); }
             set { Items.SetValue(Jvm.JavaVM.FromManaged(value), index); }

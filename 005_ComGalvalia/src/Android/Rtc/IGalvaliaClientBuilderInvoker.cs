@@ -19,11 +19,6 @@ namespace Com.Galvalia.Android.Rtc {
 			get { return typeof (IGalvaliaClientBuilderInvoker); }
 		}
 
-		public static global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder> (handle, transfer);
-		}
-
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
@@ -47,23 +42,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
-		static Delegate cb_applicationKey_Ljava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetApplicationKey_Ljava_lang_String_Handler ()
-		{
-			if (cb_applicationKey_Ljava_lang_String_ == null)
-				cb_applicationKey_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_ApplicationKey_Ljava_lang_String_);
-			return cb_applicationKey_Ljava_lang_String_;
-		}
-
-		static IntPtr n_ApplicationKey_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.ApplicationKey (p0));
-		}
-#pragma warning restore 0169
-
 		IntPtr id_applicationKey_Ljava_lang_String_;
 		public unsafe IGalvaliaClientBuilder ApplicationKey (string p0)
 		{
@@ -76,23 +54,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __ret;
 		}
-
-		static Delegate cb_applicationSecret_Ljava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetApplicationSecret_Ljava_lang_String_Handler ()
-		{
-			if (cb_applicationSecret_Ljava_lang_String_ == null)
-				cb_applicationSecret_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_ApplicationSecret_Ljava_lang_String_);
-			return cb_applicationSecret_Ljava_lang_String_;
-		}
-
-		static IntPtr n_ApplicationSecret_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.ApplicationSecret (p0));
-		}
-#pragma warning restore 0169
 
 		IntPtr id_applicationSecret_Ljava_lang_String_;
 		public unsafe IGalvaliaClientBuilder ApplicationSecret (string p0)
@@ -107,22 +68,6 @@ namespace Com.Galvalia.Android.Rtc {
 			return __ret;
 		}
 
-		static Delegate cb_build;
-#pragma warning disable 0169
-		static Delegate GetBuildHandler ()
-		{
-			if (cb_build == null)
-				cb_build = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_Build);
-			return cb_build;
-		}
-
-		static IntPtr n_Build (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.Build ());
-		}
-#pragma warning restore 0169
-
 		IntPtr id_build;
 		public IGalvaliaClient Build ()
 		{
@@ -131,23 +76,6 @@ namespace Com.Galvalia.Android.Rtc {
 			IGalvaliaClient __ret = global::Java.Lang.Object.GetObject<IGalvaliaClient> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_build), JniHandleOwnership.TransferLocalRef);
 			return __ret;
 		}
-
-		static Delegate cb_callerIdentifier_Ljava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetCallerIdentifier_Ljava_lang_String_Handler ()
-		{
-			if (cb_callerIdentifier_Ljava_lang_String_ == null)
-				cb_callerIdentifier_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_CallerIdentifier_Ljava_lang_String_);
-			return cb_callerIdentifier_Ljava_lang_String_;
-		}
-
-		static IntPtr n_CallerIdentifier_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.CallerIdentifier (p0));
-		}
-#pragma warning restore 0169
 
 		IntPtr id_callerIdentifier_Ljava_lang_String_;
 		public unsafe IGalvaliaClientBuilder CallerIdentifier (string p0)
@@ -162,23 +90,6 @@ namespace Com.Galvalia.Android.Rtc {
 			return __ret;
 		}
 
-		static Delegate cb_context_Landroid_content_Context_;
-#pragma warning disable 0169
-		static Delegate GetContext_Landroid_content_Context_Handler ()
-		{
-			if (cb_context_Landroid_content_Context_ == null)
-				cb_context_Landroid_content_Context_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_Context_Landroid_content_Context_);
-			return cb_context_Landroid_content_Context_;
-		}
-
-		static IntPtr n_Context_Landroid_content_Context_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Android.Content.Context p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.Context (p0));
-		}
-#pragma warning restore 0169
-
 		IntPtr id_context_Landroid_content_Context_;
 		public unsafe IGalvaliaClientBuilder Context (global::Android.Content.Context p0)
 		{
@@ -189,23 +100,6 @@ namespace Com.Galvalia.Android.Rtc {
 			IGalvaliaClientBuilder __ret = global::Java.Lang.Object.GetObject<IGalvaliaClientBuilder> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_context_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
 			return __ret;
 		}
-
-		static Delegate cb_environmentHost_Ljava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetEnvironmentHost_Ljava_lang_String_Handler ()
-		{
-			if (cb_environmentHost_Ljava_lang_String_ == null)
-				cb_environmentHost_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_EnvironmentHost_Ljava_lang_String_);
-			return cb_environmentHost_Ljava_lang_String_;
-		}
-
-		static IntPtr n_EnvironmentHost_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.EnvironmentHost (p0));
-		}
-#pragma warning restore 0169
 
 		IntPtr id_environmentHost_Ljava_lang_String_;
 		public unsafe IGalvaliaClientBuilder EnvironmentHost (string p0)
@@ -219,23 +113,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.DeleteLocalRef (native_p0);
 			return __ret;
 		}
-
-		static Delegate cb_userId_Ljava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetUserId_Ljava_lang_String_Handler ()
-		{
-			if (cb_userId_Ljava_lang_String_ == null)
-				cb_userId_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_UserId_Ljava_lang_String_);
-			return cb_userId_Ljava_lang_String_;
-		}
-
-		static IntPtr n_UserId_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClientBuilder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.UserId (p0));
-		}
-#pragma warning restore 0169
 
 		IntPtr id_userId_Ljava_lang_String_;
 		public unsafe IGalvaliaClientBuilder UserId (string p0)

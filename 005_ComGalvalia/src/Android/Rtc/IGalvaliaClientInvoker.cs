@@ -19,11 +19,6 @@ namespace Com.Galvalia.Android.Rtc {
 			get { return typeof (IGalvaliaClientInvoker); }
 		}
 
-		public static global::Com.Galvalia.Android.Rtc.IGalvaliaClient GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (handle, transfer);
-		}
-
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
@@ -47,23 +42,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
-		static Delegate cb_addGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_;
-#pragma warning disable 0169
-		static Delegate GetAddGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_Handler ()
-		{
-			if (cb_addGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_ == null)
-				cb_addGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_AddGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_);
-			return cb_addGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_;
-		}
-
-		static void n_AddGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			IGalvaliaClientListener p0 = global::Java.Lang.Object.GetObject<IGalvaliaClientListener> (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.AddGalvaliaClientListener (p0);
-		}
-#pragma warning restore 0169
-
 		IntPtr id_addGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_;
 		public unsafe void AddGalvaliaClientListener (IGalvaliaClientListener p0)
 		{
@@ -74,22 +52,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_addGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_, __args);
 		}
 
-		static Delegate cb_checkManifest;
-#pragma warning disable 0169
-		static Delegate GetCheckManifestHandler ()
-		{
-			if (cb_checkManifest == null)
-				cb_checkManifest = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_CheckManifest);
-			return cb_checkManifest;
-		}
-
-		static void n_CheckManifest (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.CheckManifest ();
-		}
-#pragma warning restore 0169
-
 		IntPtr id_checkManifest;
 		public void CheckManifest ()
 		{
@@ -97,22 +59,6 @@ namespace Com.Galvalia.Android.Rtc {
 				id_checkManifest = JNIEnv.GetMethodID (class_ref, "checkManifest", "()V");
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_checkManifest);
 		}
-
-		static Delegate cb_getAudioController;
-#pragma warning disable 0169
-		static Delegate GetGetAudioControllerHandler ()
-		{
-			if (cb_getAudioController == null)
-				cb_getAudioController = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetAudioController);
-			return cb_getAudioController;
-		}
-
-		static IntPtr n_GetAudioController (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.AudioController);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_getAudioController;
 		public IAudioController AudioController {
@@ -124,22 +70,6 @@ namespace Com.Galvalia.Android.Rtc {
 			}
 		}
 
-		static Delegate cb_getCallClient;
-#pragma warning disable 0169
-		static Delegate GetGetCallClientHandler ()
-		{
-			if (cb_getCallClient == null)
-				cb_getCallClient = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetCallClient);
-			return cb_getCallClient;
-		}
-
-		static IntPtr n_GetCallClient (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.CallClient);
-		}
-#pragma warning restore 0169
-
 		IntPtr id_getCallClient;
 		public Com.Galvalia.Android.Rtc.Calling.ICallClient CallClient {
 			get {
@@ -149,22 +79,6 @@ namespace Com.Galvalia.Android.Rtc {
 				return __ret;
 			}
 		}
-
-		static Delegate cb_getLocalUserId;
-#pragma warning disable 0169
-		static Delegate GetGetLocalUserIdHandler ()
-		{
-			if (cb_getLocalUserId == null)
-				cb_getLocalUserId = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetLocalUserId);
-			return cb_getLocalUserId;
-		}
-
-		static IntPtr n_GetLocalUserId (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.NewString (__this.LocalUserId);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_getLocalUserId;
 		public string LocalUserId {
@@ -176,22 +90,6 @@ namespace Com.Galvalia.Android.Rtc {
 			}
 		}
 
-		static Delegate cb_getMessageClient;
-#pragma warning disable 0169
-		static Delegate GetGetMessageClientHandler ()
-		{
-			if (cb_getMessageClient == null)
-				cb_getMessageClient = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetMessageClient);
-			return cb_getMessageClient;
-		}
-
-		static IntPtr n_GetMessageClient (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.MessageClient);
-		}
-#pragma warning restore 0169
-
 		IntPtr id_getMessageClient;
 		public Com.Galvalia.Android.Rtc.Messaging.IMessageClient MessageClient {
 			get {
@@ -201,22 +99,6 @@ namespace Com.Galvalia.Android.Rtc {
 				return __ret;
 			}
 		}
-
-		static Delegate cb_getVideoController;
-#pragma warning disable 0169
-		static Delegate GetGetVideoControllerHandler ()
-		{
-			if (cb_getVideoController == null)
-				cb_getVideoController = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetVideoController);
-			return cb_getVideoController;
-		}
-
-		static IntPtr n_GetVideoController (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.VideoController);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_getVideoController;
 		public Com.Galvalia.Android.Rtc.Video.IVideoController VideoController {
@@ -228,22 +110,6 @@ namespace Com.Galvalia.Android.Rtc {
 			}
 		}
 
-		static Delegate cb_isStarted;
-#pragma warning disable 0169
-		static Delegate GetIsStartedHandler ()
-		{
-			if (cb_isStarted == null)
-				cb_isStarted = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, bool>) n_IsStarted);
-			return cb_isStarted;
-		}
-
-		static bool n_IsStarted (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return __this.IsStarted;
-		}
-#pragma warning restore 0169
-
 		IntPtr id_isStarted;
 		public bool IsStarted {
 			get {
@@ -253,23 +119,6 @@ namespace Com.Galvalia.Android.Rtc {
 				return __ret;
 			}
 		}
-
-		static Delegate cb_registerPushNotificationData_arrayB;
-#pragma warning disable 0169
-		static Delegate GetRegisterPushNotificationData_arrayBHandler ()
-		{
-			if (cb_registerPushNotificationData_arrayB == null)
-				cb_registerPushNotificationData_arrayB = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_RegisterPushNotificationData_arrayB);
-			return cb_registerPushNotificationData_arrayB;
-		}
-
-		static void n_RegisterPushNotificationData_arrayB (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			byte[] p0 = (byte[]) JNIEnv.GetArray (native_p0, JniHandleOwnership.DoNotTransfer, typeof (byte));
-			__this.RegisterPushNotificationData (p0);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_registerPushNotificationData_arrayB;
 		public unsafe void RegisterPushNotificationData (byte[] p0)
@@ -286,23 +135,6 @@ namespace Com.Galvalia.Android.Rtc {
 			}
 		}
 
-		static Delegate cb_relayRemotePushNotificationPayload_Landroid_content_Intent_;
-#pragma warning disable 0169
-		static Delegate GetRelayRemotePushNotificationPayload_Landroid_content_Intent_Handler ()
-		{
-			if (cb_relayRemotePushNotificationPayload_Landroid_content_Intent_ == null)
-				cb_relayRemotePushNotificationPayload_Landroid_content_Intent_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_RelayRemotePushNotificationPayload_Landroid_content_Intent_);
-			return cb_relayRemotePushNotificationPayload_Landroid_content_Intent_;
-		}
-
-		static IntPtr n_RelayRemotePushNotificationPayload_Landroid_content_Intent_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Android.Content.Intent p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Intent> (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.RelayRemotePushNotificationPayload (p0));
-		}
-#pragma warning restore 0169
-
 		IntPtr id_relayRemotePushNotificationPayload_Landroid_content_Intent_;
 		public unsafe INotificationResult RelayRemotePushNotificationPayload (global::Android.Content.Intent p0)
 		{
@@ -313,23 +145,6 @@ namespace Com.Galvalia.Android.Rtc {
 			INotificationResult __ret = global::Java.Lang.Object.GetObject<INotificationResult> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_relayRemotePushNotificationPayload_Landroid_content_Intent_, __args), JniHandleOwnership.TransferLocalRef);
 			return __ret;
 		}
-
-		static Delegate cb_relayRemotePushNotificationPayload_Ljava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetRelayRemotePushNotificationPayload_Ljava_lang_String_Handler ()
-		{
-			if (cb_relayRemotePushNotificationPayload_Ljava_lang_String_ == null)
-				cb_relayRemotePushNotificationPayload_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_RelayRemotePushNotificationPayload_Ljava_lang_String_);
-			return cb_relayRemotePushNotificationPayload_Ljava_lang_String_;
-		}
-
-		static IntPtr n_RelayRemotePushNotificationPayload_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.RelayRemotePushNotificationPayload (p0));
-		}
-#pragma warning restore 0169
 
 		IntPtr id_relayRemotePushNotificationPayload_Ljava_lang_String_;
 		public unsafe INotificationResult RelayRemotePushNotificationPayload (string p0)
@@ -344,23 +159,6 @@ namespace Com.Galvalia.Android.Rtc {
 			return __ret;
 		}
 
-		static Delegate cb_relayRemotePushNotificationPayload_Ljava_util_Map_;
-#pragma warning disable 0169
-		static Delegate GetRelayRemotePushNotificationPayload_Ljava_util_Map_Handler ()
-		{
-			if (cb_relayRemotePushNotificationPayload_Ljava_util_Map_ == null)
-				cb_relayRemotePushNotificationPayload_Ljava_util_Map_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_RelayRemotePushNotificationPayload_Ljava_util_Map_);
-			return cb_relayRemotePushNotificationPayload_Ljava_util_Map_;
-		}
-
-		static IntPtr n_RelayRemotePushNotificationPayload_Ljava_util_Map_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			var p0 = global::Android.Runtime.JavaDictionary<string, string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.RelayRemotePushNotificationPayload (p0));
-		}
-#pragma warning restore 0169
-
 		IntPtr id_relayRemotePushNotificationPayload_Ljava_util_Map_;
 		public unsafe INotificationResult RelayRemotePushNotificationPayload (global::System.Collections.Generic.IDictionary<string, string> p0)
 		{
@@ -374,23 +172,6 @@ namespace Com.Galvalia.Android.Rtc {
 			return __ret;
 		}
 
-		static Delegate cb_removeGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_;
-#pragma warning disable 0169
-		static Delegate GetRemoveGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_Handler ()
-		{
-			if (cb_removeGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_ == null)
-				cb_removeGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_RemoveGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_);
-			return cb_removeGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_;
-		}
-
-		static void n_RemoveGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			IGalvaliaClientListener p0 = global::Java.Lang.Object.GetObject<IGalvaliaClientListener> (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.RemoveGalvaliaClientListener (p0);
-		}
-#pragma warning restore 0169
-
 		IntPtr id_removeGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_;
 		public unsafe void RemoveGalvaliaClientListener (IGalvaliaClientListener p0)
 		{
@@ -400,23 +181,6 @@ namespace Com.Galvalia.Android.Rtc {
 			__args [0] = new JValue (p0);
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_removeGalvaliaClientListener_Lcom_galvalia_android_rtc_GalvaliaClientListener_, __args);
 		}
-
-		static Delegate cb_setPushNotificationDisplayName_Ljava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetSetPushNotificationDisplayName_Ljava_lang_String_Handler ()
-		{
-			if (cb_setPushNotificationDisplayName_Ljava_lang_String_ == null)
-				cb_setPushNotificationDisplayName_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetPushNotificationDisplayName_Ljava_lang_String_);
-			return cb_setPushNotificationDisplayName_Ljava_lang_String_;
-		}
-
-		static void n_SetPushNotificationDisplayName_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.SetPushNotificationDisplayName (p0);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_setPushNotificationDisplayName_Ljava_lang_String_;
 		public unsafe void SetPushNotificationDisplayName (string p0)
@@ -430,22 +194,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
 
-		static Delegate cb_setSupportActiveConnectionInBackground_Z;
-#pragma warning disable 0169
-		static Delegate GetSetSupportActiveConnectionInBackground_ZHandler ()
-		{
-			if (cb_setSupportActiveConnectionInBackground_Z == null)
-				cb_setSupportActiveConnectionInBackground_Z = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, bool>) n_SetSupportActiveConnectionInBackground_Z);
-			return cb_setSupportActiveConnectionInBackground_Z;
-		}
-
-		static void n_SetSupportActiveConnectionInBackground_Z (IntPtr jnienv, IntPtr native__this, bool p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.SetSupportActiveConnectionInBackground (p0);
-		}
-#pragma warning restore 0169
-
 		IntPtr id_setSupportActiveConnectionInBackground_Z;
 		public unsafe void SetSupportActiveConnectionInBackground (bool p0)
 		{
@@ -455,22 +203,6 @@ namespace Com.Galvalia.Android.Rtc {
 			__args [0] = new JValue (p0);
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setSupportActiveConnectionInBackground_Z, __args);
 		}
-
-		static Delegate cb_setSupportCalling_Z;
-#pragma warning disable 0169
-		static Delegate GetSetSupportCalling_ZHandler ()
-		{
-			if (cb_setSupportCalling_Z == null)
-				cb_setSupportCalling_Z = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, bool>) n_SetSupportCalling_Z);
-			return cb_setSupportCalling_Z;
-		}
-
-		static void n_SetSupportCalling_Z (IntPtr jnienv, IntPtr native__this, bool p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.SetSupportCalling (p0);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_setSupportCalling_Z;
 		public unsafe void SetSupportCalling (bool p0)
@@ -482,22 +214,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setSupportCalling_Z, __args);
 		}
 
-		static Delegate cb_setSupportManagedPush_Z;
-#pragma warning disable 0169
-		static Delegate GetSetSupportManagedPush_ZHandler ()
-		{
-			if (cb_setSupportManagedPush_Z == null)
-				cb_setSupportManagedPush_Z = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, bool>) n_SetSupportManagedPush_Z);
-			return cb_setSupportManagedPush_Z;
-		}
-
-		static void n_SetSupportManagedPush_Z (IntPtr jnienv, IntPtr native__this, bool p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.SetSupportManagedPush (p0);
-		}
-#pragma warning restore 0169
-
 		IntPtr id_setSupportManagedPush_Z;
 		public unsafe void SetSupportManagedPush (bool p0)
 		{
@@ -507,22 +223,6 @@ namespace Com.Galvalia.Android.Rtc {
 			__args [0] = new JValue (p0);
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setSupportManagedPush_Z, __args);
 		}
-
-		static Delegate cb_setSupportMessaging_Z;
-#pragma warning disable 0169
-		static Delegate GetSetSupportMessaging_ZHandler ()
-		{
-			if (cb_setSupportMessaging_Z == null)
-				cb_setSupportMessaging_Z = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, bool>) n_SetSupportMessaging_Z);
-			return cb_setSupportMessaging_Z;
-		}
-
-		static void n_SetSupportMessaging_Z (IntPtr jnienv, IntPtr native__this, bool p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.SetSupportMessaging (p0);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_setSupportMessaging_Z;
 		public unsafe void SetSupportMessaging (bool p0)
@@ -534,22 +234,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setSupportMessaging_Z, __args);
 		}
 
-		static Delegate cb_setSupportPushNotifications_Z;
-#pragma warning disable 0169
-		static Delegate GetSetSupportPushNotifications_ZHandler ()
-		{
-			if (cb_setSupportPushNotifications_Z == null)
-				cb_setSupportPushNotifications_Z = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, bool>) n_SetSupportPushNotifications_Z);
-			return cb_setSupportPushNotifications_Z;
-		}
-
-		static void n_SetSupportPushNotifications_Z (IntPtr jnienv, IntPtr native__this, bool p0)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.SetSupportPushNotifications (p0);
-		}
-#pragma warning restore 0169
-
 		IntPtr id_setSupportPushNotifications_Z;
 		public unsafe void SetSupportPushNotifications (bool p0)
 		{
@@ -560,22 +244,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setSupportPushNotifications_Z, __args);
 		}
 
-		static Delegate cb_start;
-#pragma warning disable 0169
-		static Delegate GetStartHandler ()
-		{
-			if (cb_start == null)
-				cb_start = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_Start);
-			return cb_start;
-		}
-
-		static void n_Start (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.Start ();
-		}
-#pragma warning restore 0169
-
 		IntPtr id_start;
 		public void Start ()
 		{
@@ -583,22 +251,6 @@ namespace Com.Galvalia.Android.Rtc {
 				id_start = JNIEnv.GetMethodID (class_ref, "start", "()V");
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_start);
 		}
-
-		static Delegate cb_startListeningOnActiveConnection;
-#pragma warning disable 0169
-		static Delegate GetStartListeningOnActiveConnectionHandler ()
-		{
-			if (cb_startListeningOnActiveConnection == null)
-				cb_startListeningOnActiveConnection = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_StartListeningOnActiveConnection);
-			return cb_startListeningOnActiveConnection;
-		}
-
-		static void n_StartListeningOnActiveConnection (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.StartListeningOnActiveConnection ();
-		}
-#pragma warning restore 0169
 
 		IntPtr id_startListeningOnActiveConnection;
 		public void StartListeningOnActiveConnection ()
@@ -608,22 +260,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startListeningOnActiveConnection);
 		}
 
-		static Delegate cb_stop;
-#pragma warning disable 0169
-		static Delegate GetStopHandler ()
-		{
-			if (cb_stop == null)
-				cb_stop = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_Stop);
-			return cb_stop;
-		}
-
-		static void n_Stop (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.Stop ();
-		}
-#pragma warning restore 0169
-
 		IntPtr id_stop;
 		public void Stop ()
 		{
@@ -631,22 +267,6 @@ namespace Com.Galvalia.Android.Rtc {
 				id_stop = JNIEnv.GetMethodID (class_ref, "stop", "()V");
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stop);
 		}
-
-		static Delegate cb_stopListeningOnActiveConnection;
-#pragma warning disable 0169
-		static Delegate GetStopListeningOnActiveConnectionHandler ()
-		{
-			if (cb_stopListeningOnActiveConnection == null)
-				cb_stopListeningOnActiveConnection = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_StopListeningOnActiveConnection);
-			return cb_stopListeningOnActiveConnection;
-		}
-
-		static void n_StopListeningOnActiveConnection (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.StopListeningOnActiveConnection ();
-		}
-#pragma warning restore 0169
 
 		IntPtr id_stopListeningOnActiveConnection;
 		public void StopListeningOnActiveConnection ()
@@ -656,22 +276,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopListeningOnActiveConnection);
 		}
 
-		static Delegate cb_terminate;
-#pragma warning disable 0169
-		static Delegate GetTerminateHandler ()
-		{
-			if (cb_terminate == null)
-				cb_terminate = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_Terminate);
-			return cb_terminate;
-		}
-
-		static void n_Terminate (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.Terminate ();
-		}
-#pragma warning restore 0169
-
 		IntPtr id_terminate;
 		public void Terminate ()
 		{
@@ -679,22 +283,6 @@ namespace Com.Galvalia.Android.Rtc {
 				id_terminate = JNIEnv.GetMethodID (class_ref, "terminate", "()V");
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_terminate);
 		}
-
-		static Delegate cb_terminateGracefully;
-#pragma warning disable 0169
-		static Delegate GetTerminateGracefullyHandler ()
-		{
-			if (cb_terminateGracefully == null)
-				cb_terminateGracefully = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_TerminateGracefully);
-			return cb_terminateGracefully;
-		}
-
-		static void n_TerminateGracefully (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.TerminateGracefully ();
-		}
-#pragma warning restore 0169
 
 		IntPtr id_terminateGracefully;
 		public void TerminateGracefully ()
@@ -704,22 +292,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_terminateGracefully);
 		}
 
-		static Delegate cb_unregisterManagedPush;
-#pragma warning disable 0169
-		static Delegate GetUnregisterManagedPushHandler ()
-		{
-			if (cb_unregisterManagedPush == null)
-				cb_unregisterManagedPush = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_UnregisterManagedPush);
-			return cb_unregisterManagedPush;
-		}
-
-		static void n_UnregisterManagedPush (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.UnregisterManagedPush ();
-		}
-#pragma warning restore 0169
-
 		IntPtr id_unregisterManagedPush;
 		public void UnregisterManagedPush ()
 		{
@@ -727,22 +299,6 @@ namespace Com.Galvalia.Android.Rtc {
 				id_unregisterManagedPush = JNIEnv.GetMethodID (class_ref, "unregisterManagedPush", "()V");
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_unregisterManagedPush);
 		}
-
-		static Delegate cb_unregisterPushNotificationData;
-#pragma warning disable 0169
-		static Delegate GetUnregisterPushNotificationDataHandler ()
-		{
-			if (cb_unregisterPushNotificationData == null)
-				cb_unregisterPushNotificationData = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_UnregisterPushNotificationData);
-			return cb_unregisterPushNotificationData;
-		}
-
-		static void n_UnregisterPushNotificationData (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClient __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.UnregisterPushNotificationData ();
-		}
-#pragma warning restore 0169
 
 		IntPtr id_unregisterPushNotificationData;
 		public void UnregisterPushNotificationData ()

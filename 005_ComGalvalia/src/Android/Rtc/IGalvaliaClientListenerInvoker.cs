@@ -19,11 +19,6 @@ namespace Com.Galvalia.Android.Rtc {
 			get { return typeof (IGalvaliaClientListenerInvoker); }
 		}
 
-		public static global::Com.Galvalia.Android.Rtc.IGalvaliaClientListener GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClientListener> (handle, transfer);
-		}
-
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
@@ -130,24 +125,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onClientStopped_Lcom_galvalia_android_rtc_GalvaliaClient_, __args);
 		}
 
-		static Delegate cb_onLogMessage_ILjava_lang_String_Ljava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetOnLogMessage_ILjava_lang_String_Ljava_lang_String_Handler ()
-		{
-			if (cb_onLogMessage_ILjava_lang_String_Ljava_lang_String_ == null)
-				cb_onLogMessage_ILjava_lang_String_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, int, IntPtr, IntPtr>) n_OnLogMessage_ILjava_lang_String_Ljava_lang_String_);
-			return cb_onLogMessage_ILjava_lang_String_Ljava_lang_String_;
-		}
-
-		static void n_OnLogMessage_ILjava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1, IntPtr native_p2)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClientListener __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClientListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
-			string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
-			__this.OnLogMessage (p0, p1, p2);
-		}
-#pragma warning restore 0169
-
 		IntPtr id_onLogMessage_ILjava_lang_String_Ljava_lang_String_;
 		public unsafe void OnLogMessage (int p0, string p1, string p2)
 		{
@@ -163,24 +140,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.DeleteLocalRef (native_p1);
 			JNIEnv.DeleteLocalRef (native_p2);
 		}
-
-		static Delegate cb_onRegistrationCredentialsRequired_Lcom_galvalia_android_rtc_GalvaliaClient_Lcom_galvalia_android_rtc_ClientRegistration_;
-#pragma warning disable 0169
-		static Delegate GetOnRegistrationCredentialsRequired_Lcom_galvalia_android_rtc_GalvaliaClient_Lcom_galvalia_android_rtc_ClientRegistration_Handler ()
-		{
-			if (cb_onRegistrationCredentialsRequired_Lcom_galvalia_android_rtc_GalvaliaClient_Lcom_galvalia_android_rtc_ClientRegistration_ == null)
-				cb_onRegistrationCredentialsRequired_Lcom_galvalia_android_rtc_GalvaliaClient_Lcom_galvalia_android_rtc_ClientRegistration_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_OnRegistrationCredentialsRequired_Lcom_galvalia_android_rtc_GalvaliaClient_Lcom_galvalia_android_rtc_ClientRegistration_);
-			return cb_onRegistrationCredentialsRequired_Lcom_galvalia_android_rtc_GalvaliaClient_Lcom_galvalia_android_rtc_ClientRegistration_;
-		}
-
-		static void n_OnRegistrationCredentialsRequired_Lcom_galvalia_android_rtc_GalvaliaClient_Lcom_galvalia_android_rtc_ClientRegistration_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaClientListener __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaClientListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			IGalvaliaClient p0 = global::Java.Lang.Object.GetObject<IGalvaliaClient> (native_p0, JniHandleOwnership.DoNotTransfer);
-			IClientRegistration p1 = global::Java.Lang.Object.GetObject<IClientRegistration> (native_p1, JniHandleOwnership.DoNotTransfer);
-			__this.OnRegistrationCredentialsRequired (p0, p1);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_onRegistrationCredentialsRequired_Lcom_galvalia_android_rtc_GalvaliaClient_Lcom_galvalia_android_rtc_ClientRegistration_;
 		public unsafe void OnRegistrationCredentialsRequired (IGalvaliaClient p0, IClientRegistration p1)

@@ -19,11 +19,6 @@ namespace Com.Galvalia.Android.Rtc {
 			get { return typeof (IGalvaliaErrorInvoker); }
 		}
 
-		public static global::Com.Galvalia.Android.Rtc.IGalvaliaError GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaError> (handle, transfer);
-		}
-
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
@@ -47,22 +42,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
-		static Delegate cb_getCode;
-#pragma warning disable 0169
-		static Delegate GetGetCodeHandler ()
-		{
-			if (cb_getCode == null)
-				cb_getCode = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, int>) n_GetCode);
-			return cb_getCode;
-		}
-
-		static int n_GetCode (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaError __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaError> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return __this.Code;
-		}
-#pragma warning restore 0169
-
 		IntPtr id_getCode;
 		public int Code {
 			get {
@@ -73,22 +52,6 @@ namespace Com.Galvalia.Android.Rtc {
 			}
 		}
 
-		static Delegate cb_getErrorType;
-#pragma warning disable 0169
-		static Delegate GetGetErrorTypeHandler ()
-		{
-			if (cb_getErrorType == null)
-				cb_getErrorType = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetErrorType);
-			return cb_getErrorType;
-		}
-
-		static IntPtr n_GetErrorType (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaError __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaError> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.ErrorType);
-		}
-#pragma warning restore 0169
-
 		IntPtr id_getErrorType;
 		public ErrorType ErrorType {
 			get {
@@ -98,22 +61,6 @@ namespace Com.Galvalia.Android.Rtc {
 				return __ret;
 			}
 		}
-
-		static Delegate cb_getMessage;
-#pragma warning disable 0169
-		static Delegate GetGetMessageHandler ()
-		{
-			if (cb_getMessage == null)
-				cb_getMessage = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetMessage);
-			return cb_getMessage;
-		}
-
-		static IntPtr n_GetMessage (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IGalvaliaError __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IGalvaliaError> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.NewString (__this.Message);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_getMessage;
 		public string Message {

@@ -19,11 +19,6 @@ namespace Com.Galvalia.Android.Rtc {
 			get { return typeof (IPushPairInvoker); }
 		}
 
-		public static global::Com.Galvalia.Android.Rtc.IPushPair GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IPushPair> (handle, transfer);
-		}
-
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
@@ -47,22 +42,6 @@ namespace Com.Galvalia.Android.Rtc {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
-		static Delegate cb_getPushData;
-#pragma warning disable 0169
-		static Delegate GetGetPushDataHandler ()
-		{
-			if (cb_getPushData == null)
-				cb_getPushData = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetPushData);
-			return cb_getPushData;
-		}
-
-		static IntPtr n_GetPushData (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IPushPair __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IPushPair> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.NewArray (__this.GetPushData ());
-		}
-#pragma warning restore 0169
-
 		IntPtr id_getPushData;
 		public byte[] GetPushData ()
 		{
@@ -71,22 +50,6 @@ namespace Com.Galvalia.Android.Rtc {
 			byte[] __ret = (byte[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getPushData), JniHandleOwnership.TransferLocalRef, typeof (byte));
 			return __ret;
 		}
-
-		static Delegate cb_getPushPayload;
-#pragma warning disable 0169
-		static Delegate GetGetPushPayloadHandler ()
-		{
-			if (cb_getPushPayload == null)
-				cb_getPushPayload = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetPushPayload);
-			return cb_getPushPayload;
-		}
-
-		static IntPtr n_GetPushPayload (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.IPushPair __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.IPushPair> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.NewString (__this.PushPayload);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_getPushPayload;
 		public string PushPayload {

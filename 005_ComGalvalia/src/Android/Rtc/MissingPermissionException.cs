@@ -24,22 +24,6 @@ namespace Com.Galvalia.Android.Rtc {
 
 		protected MissingPermissionException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		static Delegate cb_getRequiredPermission;
-#pragma warning disable 0169
-		static Delegate GetGetRequiredPermissionHandler ()
-		{
-			if (cb_getRequiredPermission == null)
-				cb_getRequiredPermission = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetRequiredPermission);
-			return cb_getRequiredPermission;
-		}
-
-		static IntPtr n_GetRequiredPermission (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.MissingPermissionException __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.MissingPermissionException> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.NewString (__this.RequiredPermission);
-		}
-#pragma warning restore 0169
-
 		static IntPtr id_getRequiredPermission;
 		public virtual unsafe string RequiredPermission {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.galvalia.android.rtc']/class[@name='MissingPermissionException']/method[@name='getRequiredPermission' and count(parameter)=0]"

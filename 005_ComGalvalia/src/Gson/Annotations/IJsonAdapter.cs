@@ -24,10 +24,6 @@ namespace Com.Galvalia.Gson.Annotations {
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }
 		}
@@ -37,11 +33,6 @@ namespace Com.Galvalia.Gson.Annotations {
 		}
 
 		IntPtr class_ref;
-
-		public static IJsonAdapter GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<IJsonAdapter> (handle, transfer);
-		}
 
 		static IntPtr Validate (IntPtr handle)
 		{

@@ -20,10 +20,6 @@ namespace Com.Galvalia.Gson.Internal {
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }
 		}
@@ -33,11 +29,6 @@ namespace Com.Galvalia.Gson.Internal {
 		}
 
 		IntPtr class_ref;
-
-		public static IObjectConstructor GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<IObjectConstructor> (handle, transfer);
-		}
 
 		static IntPtr Validate (IntPtr handle)
 		{

@@ -27,7 +27,6 @@ namespace Android.App
 
         internal State state;
         FrameLayout content;
-        Window window;
         FragmentManager fragmentManager;
         ActionBar actionBar;
         MenuInflater menuInflater;
@@ -38,16 +37,12 @@ namespace Android.App
 
         public Intent Intent { get; set; }
 
-        public Application Application => OwnerPhone.Application;
-
         public bool IsFinishing { get; internal set; }
 
         public Stream VolumeControlStream { get; set; }
 
         // The root that SetContentView fills: the window's content frame.
         internal FrameLayout Content => content ?? (content = new FrameLayout(this) { WindowTokenOfRoot = new Binder() });
-
-        public Window Window => window ?? (window = new Window());
 
         public View CurrentFocus => Content.FindFocus() ?? Content;
 
@@ -129,12 +124,6 @@ namespace Android.App
             LayoutInflater.Inflate(layoutResID, Content, true);
         }
 
-        public virtual void SetContentView(View view)
-        {
-            Content.RemoveAllViews();
-            Content.AddView(view);
-        }
-
         public View FindViewById(int id)
         {
             return Content.FindViewById(id);
@@ -150,7 +139,7 @@ namespace Android.App
             if (OwnerPhone.MainLooper.IsCurrentThread)
                 action();
             else
-                OwnerPhone.MainLooper.Post(action, 0, null);
+                OwnerPhone.MainLooper.Post(action);
         }
 
         public virtual void Finish()
@@ -206,11 +195,6 @@ namespace Android.App
         {
             OnDestroy();
             state = State.Destroyed;
-        }
-
-        internal void PerformNewIntent(Intent intent)
-        {
-            OnNewIntent(intent);
         }
     }
 

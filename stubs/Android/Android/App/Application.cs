@@ -30,7 +30,6 @@ namespace Android.App
         public string Label { get; set; }
         public string Name { get; set; }
         public bool MainLauncher { get; set; }
-        public string Icon { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]

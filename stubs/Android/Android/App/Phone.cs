@@ -66,21 +66,6 @@ namespace Android.App
 
         internal static Phone CurrentOrNull => current.Value;
 
-        // The app's Resources folder (layout/, menu/, values/); by default ANDROID_RESOURCES_DIR, or a
-        // Resources folder beside the app's assembly or above it.
-        public static string ResourcesDir
-        {
-            get { return ResourceTable.Dir; }
-            set { ResourceTable.Dir = value; }
-        }
-
-        // The app's Resource class (nested Id, Layout, Drawable... with int fields); by default found by reflection.
-        public static Type ResourceClass
-        {
-            get { return ResourceTable.ResourceClass; }
-            set { ResourceTable.ResourceClass = value; }
-        }
-
         public string Name { get; }
 
         public string PackageName => "fenreRelAndroid";
@@ -93,9 +78,9 @@ namespace Android.App
 
         public Vibrator Vibrator { get; }
 
-        public bool NetworkConnected { get; set; } = true;
+        public bool NetworkConnected { get; } = true;
 
-        public Location LastKnownLocation { get; set; }
+        public Location LastKnownLocation { get; }
 
         public IReadOnlyList<string> Toasts
         {
@@ -191,7 +176,7 @@ namespace Android.App
             if (type == null || !typeof(Activity).IsAssignableFrom(type))
                 throw new ActivityNotFoundException("No Activity found to handle " + intent);
             intent = new Intent(intent);
-            MainLooper.Post(() => Create(type, intent), 0, null);
+            MainLooper.Post(() => Create(type, intent));
         }
 
         // The new activity comes to the front: the one below pauses, and stops once the new one shows.
@@ -220,7 +205,7 @@ namespace Android.App
 
         internal void Finish(Activity activity)
         {
-            MainLooper.Post(() => Destroy(activity), 0, null);
+            MainLooper.Post(() => Destroy(activity));
         }
 
         void Destroy(Activity activity)
@@ -269,7 +254,7 @@ namespace Android.App
                 // The system's permission dialog covers the screen while it asks.
                 if (activity.state == Activity.State.Resumed)
                     activity.PerformPause();
-            }, 0, null);
+            });
         }
 
         // The member answers the oldest permission dialog: grant or deny every permission it asks for.
@@ -309,7 +294,7 @@ namespace Android.App
             if (last != null)
             {
                 var intent = last;
-                MainLooper.Post(() => receiver.OnReceive(context, intent), 0, null);
+                MainLooper.Post(() => receiver.OnReceive(context, intent));
             }
             return last;
         }
@@ -333,7 +318,7 @@ namespace Android.App
                 matching = receivers.Where(r => r.Filter.HasAction(intent.Action)).ToList();
             }
             foreach (var r in matching)
-                MainLooper.Post(() => r.Receiver.OnReceive(r.Context, intent), 0, null);
+                MainLooper.Post(() => r.Receiver.OnReceive(r.Context, intent));
         }
 
         // A wired headset is plugged in or pulled out: the audio route changes and the system broadcasts it.
@@ -378,7 +363,7 @@ namespace Android.App
                 if (record.Binder == null)
                     record.Binder = record.Service.OnBind(intent);
                 connection.OnServiceConnected(intent.Component, record.Binder);
-            }, 0, null);
+            });
             return true;
         }
 

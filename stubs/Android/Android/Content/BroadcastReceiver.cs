@@ -32,9 +32,6 @@ namespace Android.Content
 
     public partial interface IDialogInterface : IJavaObject
     {
-        void Cancel();
-
-        void Dismiss();
     }
 
     public partial class DialogClickEventArgs : EventArgs

@@ -17,17 +17,10 @@ namespace Android.Content
     [Register("android/content/SharedPreferences", "", "Android.Content.ISharedPreferencesInvoker")]
     public partial interface ISharedPreferences : IJavaObject, IDisposable
     {
-        bool Contains(string key);
 
         ISharedPreferencesEditor Edit();
 
         string GetString(string key, string defValue);
-
-        bool GetBoolean(string key, bool defValue);
-
-        int GetInt(string key, int defValue);
-
-        long GetLong(string key, long defValue);
     }
 
     [Register("android/content/SharedPreferences$Editor", "", "Android.Content.ISharedPreferencesEditorInvoker")]
@@ -35,17 +28,7 @@ namespace Android.Content
     {
         ISharedPreferencesEditor PutString(string key, string value);
 
-        ISharedPreferencesEditor PutBoolean(string key, bool value);
-
-        ISharedPreferencesEditor PutInt(string key, int value);
-
-        ISharedPreferencesEditor PutLong(string key, long value);
-
         ISharedPreferencesEditor Remove(string key);
-
-        ISharedPreferencesEditor Clear();
-
-        bool Commit();
 
         void Apply();
     }
@@ -53,12 +36,6 @@ namespace Android.Content
     partial class SharedPreferences : Java.Lang.Object, ISharedPreferences
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
-
-        public bool Contains(string key)
-        {
-            lock (values)
-                return values.ContainsKey(key);
-        }
 
         public ISharedPreferencesEditor Edit()
         {
@@ -72,21 +49,6 @@ namespace Android.Content
         }
 
         public string GetString(string key, string defValue)
-        {
-            return Get(key, defValue);
-        }
-
-        public bool GetBoolean(string key, bool defValue)
-        {
-            return Get(key, defValue);
-        }
-
-        public int GetInt(string key, int defValue)
-        {
-            return Get(key, defValue);
-        }
-
-        public long GetLong(string key, long defValue)
         {
             return Get(key, defValue);
         }
@@ -113,30 +75,9 @@ namespace Android.Content
                 return Put(key, value);
             }
 
-            public ISharedPreferencesEditor PutBoolean(string key, bool value)
-            {
-                return Put(key, value);
-            }
-
-            public ISharedPreferencesEditor PutInt(string key, int value)
-            {
-                return Put(key, value);
-            }
-
-            public ISharedPreferencesEditor PutLong(string key, long value)
-            {
-                return Put(key, value);
-            }
-
             public ISharedPreferencesEditor Remove(string key)
             {
                 return Put(key, null);
-            }
-
-            public ISharedPreferencesEditor Clear()
-            {
-                clear = true;
-                return this;
             }
 
             public bool Commit()

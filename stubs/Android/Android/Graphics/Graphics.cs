@@ -15,17 +15,6 @@ namespace Android.Graphics
         public int ToArgb { get; }
 
         public static Color White => new Color(unchecked((int) 0xffffffff));
-
-        // "#RRGGBB" or "#AARRGGBB".
-        public static Color ParseColor(string colorString)
-        {
-            if (colorString == null || colorString[0] != '#' || (colorString.Length != 7 && colorString.Length != 9))
-                throw new ArgumentException("Unknown color");
-            long v = Convert.ToInt64(colorString.Substring(1), 16);
-            if (colorString.Length == 7)
-                v |= 0xff000000;
-            return new Color(unchecked((int) v));
-        }
     }
 
     public partial class Bitmap : Java.Lang.Object

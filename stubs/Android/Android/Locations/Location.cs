@@ -12,9 +12,9 @@ namespace Android.Locations
 
         public string Provider { get; }
 
-        public double Latitude { get; set; }
+        public double Latitude { get; }
 
-        public double Longitude { get; set; }
+        public double Longitude { get; }
     }
 
     public partial class LocationManager : Java.Lang.Object

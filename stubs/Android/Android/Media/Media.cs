@@ -37,7 +37,7 @@ namespace Android.Media
 
         public bool WiredHeadsetOn { get; set; }
 
-        public bool BluetoothA2dpOn { get; set; }
+        public bool BluetoothA2dpOn { get; }
     }
 
     public partial class MediaPlayer : Java.Lang.Object

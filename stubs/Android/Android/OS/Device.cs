@@ -21,11 +21,6 @@ namespace Android.OS
         // Stand-in's own: the pattern the phone is vibrating in, null when still.
         public long[] Pattern { get; private set; }
 
-        public void Vibrate(long[] pattern, int repeat)
-        {
-            Pattern = pattern;
-        }
-
         public void Cancel()
         {
             Pattern = null;

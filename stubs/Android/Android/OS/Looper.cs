@@ -16,7 +16,6 @@ namespace Android.OS
             public Action Action;
             public long Due;
             public long Order;
-            public Handler Owner;
         }
 
         [ThreadStatic] static Looper running;
@@ -48,19 +47,13 @@ namespace Android.OS
 
         internal static long Now => clock.ElapsedMilliseconds;
 
-        internal void Post(Action action, long delayMillis, Handler owner)
+        internal void Post(Action action)
         {
             lock (gate)
             {
-                queue.Add(new Message { Action = action, Due = Now + Math.Max(0, delayMillis), Order = order++, Owner = owner });
+                queue.Add(new Message { Action = action, Due = Now, Order = order++ });
             }
             signal.Set();
-        }
-
-        internal void Remove(Handler owner)
-        {
-            lock (gate)
-                queue.RemoveAll(m => m.Owner == owner);
         }
 
         internal void OperationStarted()
@@ -129,7 +122,7 @@ namespace Android.OS
         }
 
         // Pumps until no message is due and no async void method started on this looper is still running
-        // (as the device's queue goes idle; messages posted with a delay run once due, on a later pump).
+        // (as the device's queue goes idle).
         public bool RunUntilIdle(int timeoutMillis = 10000)
         {
             long deadline = Now + timeoutMillis;
@@ -159,7 +152,7 @@ namespace Android.OS
 
             public override void Post(SendOrPostCallback d, object state)
             {
-                looper.Post(() => d(state), 0, null);
+                looper.Post(() => d(state));
             }
 
             public override void Send(SendOrPostCallback d, object state)
@@ -171,7 +164,7 @@ namespace Android.OS
                 }
                 using (var done = new ManualResetEventSlim())
                 {
-                    looper.Post(() => { try { d(state); } finally { done.Set(); } }, 0, null);
+                    looper.Post(() => { try { d(state); } finally { done.Set(); } });
                     done.Wait();
                 }
             }
@@ -209,19 +202,8 @@ namespace Android.OS
 
         public bool Post(Action action)
         {
-            Looper.Post(action, 0, this);
+            Looper.Post(action);
             return true;
-        }
-
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            Looper.Post(action, delayMillis, this);
-            return true;
-        }
-
-        public void RemoveCallbacksAndMessages(Java.Lang.Object token)
-        {
-            Looper.Remove(this);
         }
     }
 }

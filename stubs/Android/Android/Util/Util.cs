@@ -48,7 +48,6 @@ namespace Android.Util
 
     public partial interface IAttributeSet : IJavaObject
     {
-        string GetAttributeValue(string namespaceUri, string name);
     }
 }
 

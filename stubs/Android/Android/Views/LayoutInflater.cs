@@ -112,7 +112,7 @@ namespace Android.Views
         View Create(string name, XElement e)
         {
             var type = TypeFor(name) ?? throw new InflateException("Binary XML file: Error inflating class " + name);
-            var attrs = new AttributeSet(e);
+            var attrs = new AttributeSet();
             var ctor = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
             if (ctor != null)
                 return (View) ctor.Invoke(new object[] { Context, attrs });
@@ -206,17 +206,6 @@ namespace Android.Views
 
         sealed class AttributeSet : Java.Lang.Object, IAttributeSet
         {
-            readonly List<XAttribute> attributes;
-
-            public AttributeSet(XElement e)
-            {
-                attributes = e.Attributes().Where(a => !a.IsNamespaceDeclaration).ToList();
-            }
-
-            public string GetAttributeValue(string namespaceUri, string name)
-            {
-                return attributes.FirstOrDefault(a => a.Name.LocalName == name && (namespaceUri == null || a.Name.NamespaceName == namespaceUri))?.Value;
-            }
         }
     }
 

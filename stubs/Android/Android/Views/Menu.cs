@@ -11,8 +11,6 @@ namespace Android.Views
     public partial interface IMenu : IJavaObject
     {
         IMenuItem Add(int groupId, int itemId, int order, string title);
-
-        IMenuItem FindItem(int id);
     }
 
     public partial interface IMenuItem : IJavaObject

@@ -70,11 +70,6 @@ namespace Android.Views
 
         public event EventHandler Click;
 
-        public void SetOnClickListener(IOnClickListener l)
-        {
-            clickListener = l;
-        }
-
         // Stand-in's own: whether tapping the view does anything.
         public bool HasClickHandler => Click != null || clickListener != null;
 

@@ -13,10 +13,6 @@ namespace Android.Widget
     {
         int Count { get; }
 
-        Java.Lang.Object GetItem(int position);
-
-        long GetItemId(int position);
-
         View GetView(int position, View convertView, ViewGroup parent);
     }
 
@@ -28,8 +24,6 @@ namespace Android.Widget
     {
         public abstract int Count { get; }
 
-        public abstract Java.Lang.Object GetItem(int position);
-
         public abstract long GetItemId(int position);
 
         public abstract View GetView(int position, View convertView, ViewGroup parent);
@@ -38,11 +32,6 @@ namespace Android.Widget
     public abstract partial class BaseAdapter<T> : BaseAdapter
     {
         public abstract T this[int position] { get; }
-
-        public override Java.Lang.Object GetItem(int position)
-        {
-            return this[position] as Java.Lang.Object;
-        }
     }
 
     public abstract partial class AdapterView : ViewGroup

@@ -13,9 +13,9 @@ namespace Android.Widget
             IsPlaying = false;
             var player = new MediaPlayer(Context.OwnerPhone);
             if (failed)
-                Context.OwnerPhone.MainLooper.Post(() => error?.OnError(player, MediaError.Unknown, 0), 0, null);
+                Context.OwnerPhone.MainLooper.Post(() => error?.OnError(player, MediaError.Unknown, 0));
             else
-                Context.OwnerPhone.MainLooper.Post(() => completion?.OnCompletion(player), 0, null);
+                Context.OwnerPhone.MainLooper.Post(() => completion?.OnCompletion(player));
         }
     }
 }

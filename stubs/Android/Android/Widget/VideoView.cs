@@ -26,13 +26,11 @@ namespace Android.Widget
 
         public Android.Net.Uri VideoUri { get; private set; }
 
-        MediaController controller;
 
         public bool IsPlaying { get; private set; }
 
         public void SetMediaController(MediaController controller)
         {
-            this.controller = controller;
         }
 
         public void SetVideoURI(Android.Net.Uri uri)
@@ -63,9 +61,9 @@ namespace Android.Widget
             var player = new MediaPlayer(Context.OwnerPhone);
             var looper = Context.OwnerPhone.MainLooper;
             if (string.IsNullOrEmpty(VideoUri?.ToString()))
-                looper.Post(() => { IsPlaying = false; error?.OnError(player, MediaError.Unknown, 0); }, 0, null);
+                looper.Post(() => { IsPlaying = false; error?.OnError(player, MediaError.Unknown, 0); });
             else
-                looper.Post(() => prepared?.OnPrepared(player), 0, null);
+                looper.Post(() => prepared?.OnPrepared(player));
         }
     }
 
@@ -76,11 +74,9 @@ namespace Android.Widget
         {
         }
 
-        View anchor;
 
         public void SetAnchorView(View view)
         {
-            anchor = view;
         }
     }
 }

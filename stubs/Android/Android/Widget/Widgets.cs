@@ -71,7 +71,6 @@ namespace Android.Widget
 
     public partial class ImageView : View
     {
-        ScaleType scaleType;
 
         public ImageView(Context context)
             : base(context)
@@ -108,7 +107,6 @@ namespace Android.Widget
 
         public void SetScaleType(ScaleType scaleType)
         {
-            this.scaleType = scaleType;
         }
 
         public sealed partial class ScaleType : Java.Lang.Object

@@ -28,9 +28,5 @@ namespace Java.Interop
         }
 
         public IntPtr Handle { get; private set; }
-
-        public bool IsValid {
-            get { return Handle != IntPtr.Zero; }
-        }
     }
 }

@@ -70,42 +70,12 @@ namespace Java.Interop
                 return (bool)Invoke(encodedMember, self, parameters);
             }
 
-            public unsafe int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-            {
-                return Convert.ToInt32(Invoke(encodedMember, self, parameters));
-            }
-
-            public unsafe long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-            {
-                return Convert.ToInt64(Invoke(encodedMember, self, parameters));
-            }
-
             public unsafe double InvokeAbstractDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
                 return Convert.ToDouble(Invoke(encodedMember, self, parameters));
             }
 
             public unsafe JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-            {
-                return new JniObjectReference((IntPtr)Invoke(encodedMember, self, parameters));
-            }
-
-            public unsafe void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-            {
-                Invoke(encodedMember, self, parameters);
-            }
-
-            public unsafe bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-            {
-                return (bool)Invoke(encodedMember, self, parameters);
-            }
-
-            public unsafe int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-            {
-                return Convert.ToInt32(Invoke(encodedMember, self, parameters));
-            }
-
-            public unsafe JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
                 return new JniObjectReference((IntPtr)Invoke(encodedMember, self, parameters));
             }

@@ -10,9 +10,5 @@ namespace Java.Lang
         internal Class(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
-
-        public string Name {
-            get { return ((Jvm.JavaClass)Jvm.JavaVM.ToJava(Handle, typeof(Jvm.JavaClass))).Name.Replace('/', '.'); }
-        }
     }
 }

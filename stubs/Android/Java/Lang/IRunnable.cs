@@ -18,20 +18,6 @@ namespace Java.Lang
         {
         }
 
-        static Delegate cb_run;
-
-        static Delegate GetRunHandler()
-        {
-            if (cb_run == null)
-                cb_run = JNINativeWrapper.CreateDelegate((Action<IntPtr, IntPtr>)n_Run);
-            return cb_run;
-        }
-
-        static void n_Run(IntPtr jnienv, IntPtr native__this)
-        {
-            GetObject<IRunnable>(jnienv, native__this, JniHandleOwnership.DoNotTransfer).Run();
-        }
-
         IntPtr id_run;
 
         public void Run()

@@ -14,10 +14,5 @@ namespace Java.Lang
         public Long(long value) : base(Jvm.JavaVM.ToHandle(value), JniHandleOwnership.TransferLocalRef)
         {
         }
-
-        public long LongValue()
-        {
-            return Convert.ToInt64(Jvm.JavaVM.ToJava(Handle, typeof(object)));
-        }
     }
 }

@@ -35,11 +35,6 @@ namespace Java.Util
             return true;
         }
 
-        public virtual int Size()
-        {
-            return Items.Count;
-        }
-
         public IEnumerator GetEnumerator()
         {
             foreach (object item in Items)

@@ -23,7 +23,6 @@ namespace Jvm.Emoji
         const string PREFERENCE_NAME = "emoji-recent-manager";
         const string RECENT_EMOJIS = "recent-emojis";
         const string EMOJI_DELIMITER = "~";
-        const int EMOJI_GUESS_SIZE = 5;
         const int MAX_RECENTS = 40;
 
         readonly Context context;

@@ -96,7 +96,7 @@ namespace Android.Gms.Maps
 
         public void GetMapAsync(IOnMapReadyCallback callback)
         {
-            Context.OwnerPhone.MainLooper.Post(() => callback.OnMapReady(Map), 0, null);
+            Context.OwnerPhone.MainLooper.Post(() => callback.OnMapReady(Map));
         }
     }
 

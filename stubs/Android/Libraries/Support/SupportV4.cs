@@ -121,7 +121,6 @@ namespace Android.Support.V4.View
         public int CurrentItem
         {
             get { return current; }
-            set { SetCurrentItem(value, true); }
         }
 
         // Stand-in's own: the view of each page, in page order.

@@ -19,19 +19,15 @@ namespace Android.Support.V7.Widget
     {
         public const int Vertical = 1;
 
-        readonly int orientation;
 
         public LinearLayoutManager(Context context, int orientation, bool reverseLayout)
         {
-            this.orientation = orientation;
         }
     }
 
     // A row is made and bound for every position when the adapter is set.
     public partial class RecyclerView : ViewGroup
     {
-        Adapter adapter;
-        LayoutManager layout;
         readonly List<ViewHolder> holders = new List<ViewHolder>();
 
         public RecyclerView(Context context)
@@ -51,7 +47,6 @@ namespace Android.Support.V7.Widget
 
         public void SetLayoutManager(LayoutManager layout)
         {
-            this.layout = layout;
         }
 
         public void SetItemViewCacheSize(int size)
@@ -60,7 +55,6 @@ namespace Android.Support.V7.Widget
 
         public void SetAdapter(Adapter adapter)
         {
-            this.adapter = adapter;
             RemoveAllViews();
             holders.Clear();
             int count = adapter?.ItemCount ?? 0;

@@ -19,11 +19,6 @@ namespace Com.Galvalia.Android.Rtc.Calling {
 			get { return typeof (ICallClientListenerInvoker); }
 		}
 
-		public static global::Com.Galvalia.Android.Rtc.Calling.ICallClientListener GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Calling.ICallClientListener> (handle, transfer);
-		}
-
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))

@@ -19,11 +19,6 @@ namespace Com.Galvalia.Android.Rtc.Calling {
 			get { return typeof (ICallDetailsInvoker); }
 		}
 
-		public static global::Com.Galvalia.Android.Rtc.Calling.ICallDetails GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Calling.ICallDetails> (handle, transfer);
-		}
-
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
@@ -47,22 +42,6 @@ namespace Com.Galvalia.Android.Rtc.Calling {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
-		static Delegate cb_getDuration;
-#pragma warning disable 0169
-		static Delegate GetGetDurationHandler ()
-		{
-			if (cb_getDuration == null)
-				cb_getDuration = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, int>) n_GetDuration);
-			return cb_getDuration;
-		}
-
-		static int n_GetDuration (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.Calling.ICallDetails __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Calling.ICallDetails> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return __this.Duration;
-		}
-#pragma warning restore 0169
-
 		IntPtr id_getDuration;
 		public int Duration {
 			get {
@@ -72,22 +51,6 @@ namespace Com.Galvalia.Android.Rtc.Calling {
 				return __ret;
 			}
 		}
-
-		static Delegate cb_getEndCause;
-#pragma warning disable 0169
-		static Delegate GetGetEndCauseHandler ()
-		{
-			if (cb_getEndCause == null)
-				cb_getEndCause = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetEndCause);
-			return cb_getEndCause;
-		}
-
-		static IntPtr n_GetEndCause (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.Calling.ICallDetails __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Calling.ICallDetails> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.EndCause);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_getEndCause;
 		public CallEndCause EndCause {
@@ -99,22 +62,6 @@ namespace Com.Galvalia.Android.Rtc.Calling {
 			}
 		}
 
-		static Delegate cb_getEndedTime;
-#pragma warning disable 0169
-		static Delegate GetGetEndedTimeHandler ()
-		{
-			if (cb_getEndedTime == null)
-				cb_getEndedTime = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, long>) n_GetEndedTime);
-			return cb_getEndedTime;
-		}
-
-		static long n_GetEndedTime (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.Calling.ICallDetails __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Calling.ICallDetails> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return __this.EndedTime;
-		}
-#pragma warning restore 0169
-
 		IntPtr id_getEndedTime;
 		public long EndedTime {
 			get {
@@ -124,22 +71,6 @@ namespace Com.Galvalia.Android.Rtc.Calling {
 				return __ret;
 			}
 		}
-
-		static Delegate cb_getError;
-#pragma warning disable 0169
-		static Delegate GetGetErrorHandler ()
-		{
-			if (cb_getError == null)
-				cb_getError = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetError);
-			return cb_getError;
-		}
-
-		static IntPtr n_GetError (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.Calling.ICallDetails __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Calling.ICallDetails> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.Error);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_getError;
 		public IGalvaliaError Error {
@@ -151,22 +82,6 @@ namespace Com.Galvalia.Android.Rtc.Calling {
 			}
 		}
 
-		static Delegate cb_getEstablishedTime;
-#pragma warning disable 0169
-		static Delegate GetGetEstablishedTimeHandler ()
-		{
-			if (cb_getEstablishedTime == null)
-				cb_getEstablishedTime = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, long>) n_GetEstablishedTime);
-			return cb_getEstablishedTime;
-		}
-
-		static long n_GetEstablishedTime (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.Calling.ICallDetails __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Calling.ICallDetails> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return __this.EstablishedTime;
-		}
-#pragma warning restore 0169
-
 		IntPtr id_getEstablishedTime;
 		public long EstablishedTime {
 			get {
@@ -177,22 +92,6 @@ namespace Com.Galvalia.Android.Rtc.Calling {
 			}
 		}
 
-		static Delegate cb_getStartedTime;
-#pragma warning disable 0169
-		static Delegate GetGetStartedTimeHandler ()
-		{
-			if (cb_getStartedTime == null)
-				cb_getStartedTime = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, long>) n_GetStartedTime);
-			return cb_getStartedTime;
-		}
-
-		static long n_GetStartedTime (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.Calling.ICallDetails __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Calling.ICallDetails> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return __this.StartedTime;
-		}
-#pragma warning restore 0169
-
 		IntPtr id_getStartedTime;
 		public long StartedTime {
 			get {
@@ -202,22 +101,6 @@ namespace Com.Galvalia.Android.Rtc.Calling {
 				return __ret;
 			}
 		}
-
-		static Delegate cb_isVideoOffered;
-#pragma warning disable 0169
-		static Delegate GetIsVideoOfferedHandler ()
-		{
-			if (cb_isVideoOffered == null)
-				cb_isVideoOffered = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, bool>) n_IsVideoOffered);
-			return cb_isVideoOffered;
-		}
-
-		static bool n_IsVideoOffered (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Galvalia.Android.Rtc.Calling.ICallDetails __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Calling.ICallDetails> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return __this.IsVideoOffered;
-		}
-#pragma warning restore 0169
 
 		IntPtr id_isVideoOffered;
 		public bool IsVideoOffered {

@@ -19,11 +19,6 @@ namespace Com.Galvalia.Android.Rtc.Calling {
 			get { return typeof (ICallListenerInvoker); }
 		}
 
-		public static global::Com.Galvalia.Android.Rtc.Calling.ICallListener GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Calling.ICallListener> (handle, transfer);
-		}
-
 		static IntPtr Validate (IntPtr handle)
 		{
 			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
@@ -127,24 +122,6 @@ namespace Com.Galvalia.Android.Rtc.Calling {
 			__args [0] = new JValue (p0);
 			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onCallProgressing_Lcom_galvalia_android_rtc_calling_Call_, __args);
 		}
-
-		static Delegate cb_onShouldSendPushNotification_Lcom_galvalia_android_rtc_calling_Call_Ljava_util_List_;
-#pragma warning disable 0169
-		static Delegate GetOnShouldSendPushNotification_Lcom_galvalia_android_rtc_calling_Call_Ljava_util_List_Handler ()
-		{
-			if (cb_onShouldSendPushNotification_Lcom_galvalia_android_rtc_calling_Call_Ljava_util_List_ == null)
-				cb_onShouldSendPushNotification_Lcom_galvalia_android_rtc_calling_Call_Ljava_util_List_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_OnShouldSendPushNotification_Lcom_galvalia_android_rtc_calling_Call_Ljava_util_List_);
-			return cb_onShouldSendPushNotification_Lcom_galvalia_android_rtc_calling_Call_Ljava_util_List_;
-		}
-
-		static void n_OnShouldSendPushNotification_Lcom_galvalia_android_rtc_calling_Call_Ljava_util_List_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
-		{
-			global::Com.Galvalia.Android.Rtc.Calling.ICallListener __this = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Android.Rtc.Calling.ICallListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			ICall p0 = global::Java.Lang.Object.GetObject<ICall> (native_p0, JniHandleOwnership.DoNotTransfer);
-			var p1 = global::Android.Runtime.JavaList<global::Com.Galvalia.Android.Rtc.IPushPair>.FromJniHandle (native_p1, JniHandleOwnership.DoNotTransfer);
-			__this.OnShouldSendPushNotification (p0, p1);
-		}
-#pragma warning restore 0169
 
 		IntPtr id_onShouldSendPushNotification_Lcom_galvalia_android_rtc_calling_Call_Ljava_util_List_;
 		public unsafe void OnShouldSendPushNotification (ICall p0, global::System.Collections.Generic.IList<global::Com.Galvalia.Android.Rtc.IPushPair> p1)

@@ -32,10 +32,6 @@ namespace Org.Webrtc.Galvalia {
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }
 		}
@@ -45,11 +41,6 @@ namespace Org.Webrtc.Galvalia {
 		}
 
 		IntPtr class_ref;
-
-		public static ICameraEnumerator GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<ICameraEnumerator> (handle, transfer);
-		}
 
 		static IntPtr Validate (IntPtr handle)
 		{

@@ -36,10 +36,6 @@ namespace Org.Webrtc.Galvalia {
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }
 		}
@@ -49,11 +45,6 @@ namespace Org.Webrtc.Galvalia {
 		}
 
 		IntPtr class_ref;
-
-		public static ICameraVideoCapturerCameraEventsHandler GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<ICameraVideoCapturerCameraEventsHandler> (handle, transfer);
-		}
 
 		static IntPtr Validate (IntPtr handle)
 		{

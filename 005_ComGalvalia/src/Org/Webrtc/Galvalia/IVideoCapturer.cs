@@ -29,10 +29,6 @@ namespace Org.Webrtc.Galvalia {
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}
 
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }
 		}
@@ -42,11 +38,6 @@ namespace Org.Webrtc.Galvalia {
 		}
 
 		IntPtr class_ref;
-
-		public static IVideoCapturer GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<IVideoCapturer> (handle, transfer);
-		}
 
 		static IntPtr Validate (IntPtr handle)
 		{

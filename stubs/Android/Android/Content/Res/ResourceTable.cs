@@ -12,7 +12,6 @@ namespace Android.Content.Res
     internal static class ResourceTable
     {
         static Type resourceClass;
-        static string dir;
         static readonly Dictionary<string, Dictionary<string, int>> byName = new Dictionary<string, Dictionary<string, int>> ();
         static Dictionary<string, string> strings;
 
@@ -27,22 +26,12 @@ namespace Android.Content.Res
                     return resourceClass;
                 }
             }
-            set
-            {
-                lock (byName)
-                {
-                    resourceClass = value;
-                    byName.Clear();
-                }
-            }
         }
 
         internal static string Dir
         {
             get
             {
-                if (dir != null)
-                    return dir;
                 var env = Environment.GetEnvironmentVariable("ANDROID_RESOURCES_DIR");
                 if (!string.IsNullOrEmpty(env))
                     return env;
@@ -55,11 +44,6 @@ namespace Android.Content.Res
                         return candidate;
                 }
                 return null;
-            }
-            set
-            {
-                dir = value;
-                strings = null;
             }
         }
 
@@ -140,7 +124,7 @@ namespace Android.Content.Res
             if (name == null)
                 throw new Resources.NotFoundException("Resource ID #0x" + id.ToString("x") + " is not a " + kind.ToLowerInvariant());
             if (root == null)
-                throw new Resources.NotFoundException("No resources folder: set Phone.ResourcesDir or ANDROID_RESOURCES_DIR");
+                throw new Resources.NotFoundException("No resources folder: set ANDROID_RESOURCES_DIR");
             foreach (var ext in new [] { ".axml", ".xml" })
             {
                 var path = Path.Combine(root, folder, name + ext);
@@ -175,21 +159,6 @@ namespace Android.Content.Res
             return Values("string").TryGetValue("string/" + name, out var s) ? s : null;
         }
 
-        // A color of values/*.xml ("#RRGGBB", "#AARRGGBB" or "@color/other") as ARGB.
-        internal static int Color(int id)
-        {
-            var name = Name("Color", id) ?? throw new Resources.NotFoundException("Resource ID #0x" + id.ToString("x") + " is not a color");
-            for (int depth = 0; depth < 8; depth++)
-            {
-                if (!Values("color").TryGetValue("color/" + name, out var value))
-                    break;
-                if (!value.StartsWith("@color/"))
-                    return Android.Graphics.Color.ParseColor(value).ToArgb;
-                name = value.Substring(7);
-            }
-            throw new Resources.NotFoundException("No value for color/" + name);
-        }
-
         // A literal, or "@string/name" resolved from values/*.xml.
         internal static string Text(string value)
         {
@@ -201,15 +170,6 @@ namespace Android.Content.Res
 
     public partial class Resources : Java.Lang.Object
     {
-        public string GetString(int id)
-        {
-            var name = ResourceTable.Name("String", id);
-            return (name == null ? null : ResourceTable.String(name)) ?? throw new NotFoundException("String resource ID #0x" + id.ToString("x"));
-        }
-
-        public partial class Theme : Java.Lang.Object
-        {
-        }
 
         public partial class NotFoundException : Exception
         {
