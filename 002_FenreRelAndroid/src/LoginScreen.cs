@@ -4,10 +4,8 @@ using Android.Content;
 using Android.OS;
 using Android.Preferences;
 using Android.Widget;
-using FenreRel.Core.Model;
 using FenreRel.Core.Service;
 using FenreRelAndroid.Base;
-using Newtonsoft.Json;
 
 namespace FenreRelAndroid
 {
@@ -56,9 +54,8 @@ namespace FenreRelAndroid
             Utility.ShowProgressDialog(this, ref _progressDialog, false, "", "");
             if (response.Key == 200)
             {
-                Token token = JsonConvert.DeserializeObject<Token>(response.Value);
                 ISharedPreferences preferences = PreferenceManager.GetDefaultSharedPreferences(Application.Context);
-                preferences.Edit().PutString("TOKEN", JsonConvert.SerializeObject(token)).Apply();
+                preferences.Edit().PutString("TOKEN", response.Value).Apply();
                 openHome();
                 return;
             }

@@ -13,7 +13,7 @@ namespace FenreRel.Backend
         {
             string header = ctx.Request.Headers.Authorization.ToString();
             if (!header.StartsWith("Bearer ")) return null;
-            return store.Tokens.TryGetValue(header.Substring(7).Trim(), out var email) ? store.ByEmail(email) : null;
+            lock (store.Lock) return store.Tokens.TryGetValue(header.Substring(7).Trim(), out var email) ? store.ByEmail(email) : null;
         }
 
         static IResult Invalid(string message)

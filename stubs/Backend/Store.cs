@@ -127,10 +127,5 @@ namespace FenreRel.Backend
             var best = Cities.OrderBy(c => Distance(lat, lng, c.Lat, c.Lng)).First();
             return Distance(lat, lng, best.Lat, best.Lng) <= 50 ? best.Name : null;
         }
-
-        public string Photo(Member m)
-        {
-            return m.Photos.Length > 0 ? m.Photos[0] : null;
-        }
     }
 }

@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
+using Android.App;
 using FenreRel.Backend;
 using FenreRel.Core;
 using FenreRel.Core.Service;
+using FenreRelAndroid;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting.Server;
 using Microsoft.AspNetCore.Hosting.Server.Features;
@@ -37,6 +39,21 @@ namespace FenreRel.Tests
         {
             var answer = new UserService().Login(email, password).GetAwaiter().GetResult();
             return Newtonsoft.Json.JsonConvert.DeserializeObject<FenreRel.Core.Model.Token>(answer.Value).access_token;
+        }
+
+        /// <summary>
+        /// Switches on a phone of the device stand-in and logs the seeded member in through the
+        /// app's login screen (e-mail name@fenrerel.test, password name123).
+        /// </summary>
+        public static Phone SignIn(string name)
+        {
+            var phone = new Phone(name);
+            phone.Launch(typeof(LoginScreen).Assembly);
+            phone.Type("textField_Email", name + "@fenrerel.test");
+            phone.Type("textField_Password", name + "123");
+            phone.Tap("button_Login");
+            Assert.IsType<HomeScreen>(phone.CurrentActivity);
+            return phone;
         }
 
         public void Dispose()

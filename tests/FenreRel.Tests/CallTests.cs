@@ -24,19 +24,8 @@ namespace FenreRel.Tests
             this.backend = backend;
             EnvironmentSetting.API_URL = backend.Url;
             EnvironmentSetting.GOOGLE_API_URL = backend.Url;
-            anna = SignIn("anna");
-            ben = SignIn("ben");
-        }
-
-        static Phone SignIn(string name)
-        {
-            var phone = new Phone(name);
-            phone.Launch(typeof(LoginScreen).Assembly);
-            phone.Type("textField_Email", name + "@fenrerel.test");
-            phone.Type("textField_Password", name + "123");
-            phone.Tap("button_Login");
-            Assert.IsType<HomeScreen>(phone.CurrentActivity);
-            return phone;
+            anna = BackendFixture.SignIn("anna");
+            ben = BackendFixture.SignIn("ben");
         }
 
         void Pump()
@@ -168,7 +157,7 @@ namespace FenreRel.Tests
                 backend.Store.Calls.Add(new CallEntry { From = "david@fenrerel.test", To = "eva@fenrerel.test", Missed = true, When = start.AddMinutes(2) });
                 backend.Store.Calls.Add(new CallEntry { From = "david@fenrerel.test", To = "eva@fenrerel.test", Missed = true, When = start.AddMinutes(3) });
             }
-            var eva = SignIn("eva");
+            var eva = BackendFixture.SignIn("eva");
 
             eva.Tap("button_CallHistory");
             Assert.Equal(new[] { "David (2) ic_missed_call", "David ic_outgoing_call", "David ic_incomming_call" }, History(eva));

@@ -24,17 +24,6 @@ namespace FenreRel.Tests
             EnvironmentSetting.GOOGLE_API_URL = backend.Url;
         }
 
-        static Phone LoginAs(string name)
-        {
-            var phone = new Phone(name);
-            phone.Launch(typeof(LoginScreen).Assembly);
-            phone.Type("textField_Email", name + "@fenrerel.test");
-            phone.Type("textField_Password", name + "123");
-            phone.Tap("button_Login");
-            Assert.IsType<HomeScreen>(phone.CurrentActivity);
-            return phone;
-        }
-
         static T In<T>(View row, string id) where T : View => (T) row.FindViewById(Phone.Id(id));
 
         static string Text(View row, string id) => In<TextView>(row, id).Text;
@@ -48,7 +37,7 @@ namespace FenreRel.Tests
         // Ben's conversation as Anna sees it: the inbox's second row.
         static Phone ChatWithBen()
         {
-            var phone = LoginAs("anna");
+            var phone = BackendFixture.SignIn("anna");
             phone.Tap("button_Messages");
             phone.TapRow("messageHistoryRecylcer", 1);
             Assert.IsType<ChattingScreen>(phone.CurrentActivity);
@@ -62,7 +51,7 @@ namespace FenreRel.Tests
             ben.City = "";
             try
             {
-                var phone = LoginAs("anna");
+                var phone = BackendFixture.SignIn("anna");
 
                 var carla = NearbyRow(phone, "Carla");
                 Assert.Equal(("26", "255", "Hamburg"), (Text(carla, "ageText"), Text(carla, "distanceText"), Text(carla, "distance_city_name")));
@@ -85,7 +74,7 @@ namespace FenreRel.Tests
         [Fact]
         public void NearbyCard_OpensTheDetailsOfAnother_AndTheProfileForOnesOwn()
         {
-            var phone = LoginAs("anna");
+            var phone = BackendFixture.SignIn("anna");
 
             phone.Tap(NearbyRow(phone, "Ben"));
             Assert.IsType<ListDetailsScreen>(phone.CurrentActivity);
@@ -104,7 +93,7 @@ namespace FenreRel.Tests
         [Fact]
         public void Details_PagesThePhotos_MovingTheDotsAndTheBadge_AndAPhotoOpensTheViewer()
         {
-            var phone = LoginAs("ben");
+            var phone = BackendFixture.SignIn("ben");
             phone.Tap(NearbyRow(phone, "Anna"));
             string Dots() => string.Concat(Enumerable.Range(1, 4).Select(i => phone.Find<ImageView>("dot" + i)).Select(d =>
                 d.Visibility != ViewStates.Visible ? "-" : d.ImageResource == Resource.Drawable.page_currentIndicator ? "o" : "."));
@@ -126,7 +115,7 @@ namespace FenreRel.Tests
         [Fact]
         public void Inbox_ListsTheConversations_OpeningTheChatAndTheInfo_WithoutInfoForUnregistered()
         {
-            var phone = LoginAs("anna");
+            var phone = BackendFixture.SignIn("anna");
             phone.Tap("button_Messages");
 
             var rows = phone.Rows("messageHistoryRecylcer");
@@ -141,7 +130,7 @@ namespace FenreRel.Tests
             Assert.IsType<UserInfoScreen>(phone.CurrentActivity);
             Assert.Equal("Ben", phone.Find<TextView>("userNameInfo").Text);
 
-            var carla = LoginAs("carla");
+            var carla = BackendFixture.SignIn("carla");
             carla.Tap("button_Messages");
             Assert.False(Shows(carla.Rows("messageHistoryRecylcer").Single(), "infoClick"));
         }
@@ -197,7 +186,7 @@ namespace FenreRel.Tests
         [Fact]
         public void UserInfo_ShowsTheMember_TravelTimesAndRoute_TogglesTheBlockBothWays_AndOpensTheChat()
         {
-            var phone = LoginAs("anna");
+            var phone = BackendFixture.SignIn("anna");
             phone.Tap("button_Messages");
             phone.TapRow("messageHistoryRecylcer", 1, "infoClick");
 
@@ -233,7 +222,7 @@ namespace FenreRel.Tests
             backend.Store.Messages.Add(hello);
             try
             {
-                var phone = LoginAs("anna");
+                var phone = BackendFixture.SignIn("anna");
                 phone.Tap("button_Messages");
                 phone.TapRow("messageHistoryRecylcer", 0, "infoClick");
 
@@ -250,7 +239,7 @@ namespace FenreRel.Tests
         [Fact]
         public void ChangePassword_RefusesEachEmptyFieldAndTheMismatch_ShowsTheServersRefusal_AndSucceeds()
         {
-            var phone = LoginAs("david");
+            var phone = BackendFixture.SignIn("david");
             phone.Tap("button_ChangePassword");
             string Answer(string oldPass, string newPass, string repeat)
             {
@@ -281,7 +270,7 @@ namespace FenreRel.Tests
         [Fact]
         public void Faq_ListsTheServersQuestions_EachOpeningToItsAnswer()
         {
-            var phone = LoginAs("anna");
+            var phone = BackendFixture.SignIn("anna");
             phone.Tap("button_Faq");
             var faqs = backend.Store.Faqs;
 
