@@ -278,10 +278,6 @@ namespace FenreRelAndroid
         {
             vibrator.Cancel();
             mAudioPlayer.StopRingtone();
-            this.answer.Visibility = ViewStates.Gone;
-            RelativeLayout.LayoutParams parameters = (RelativeLayout.LayoutParams)decline.LayoutParameters;
-            parameters.AddRule(LayoutRules.CenterHorizontal);
-            decline.LayoutParameters = parameters;
 
             ICall call = GetGalvaliaServiceInterface().GetCall(mCallId);
             if (call != null)
@@ -289,6 +285,10 @@ namespace FenreRelAndroid
                 try
                 {
                     call.Answer();
+                    this.answer.Visibility = ViewStates.Gone;
+                    RelativeLayout.LayoutParams parameters = (RelativeLayout.LayoutParams)decline.LayoutParameters;
+                    parameters.AddRule(LayoutRules.CenterHorizontal);
+                    decline.LayoutParameters = parameters;
                     this.timer = new Timer();
                     this.timer.Interval = 1000;
                     this.timer.Elapsed += new ElapsedEventHandler(this.Timer_Elapsed);

@@ -473,7 +473,36 @@ namespace FenreRelAndroid
 		
 		void openPlaceCallActivity()
         {
-           
+            if ((int)ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.RecordAudio) != (int)Android.Content.PM.Permission.Granted)
+            {
+                ActivityCompat.RequestPermissions(this, new String[] { Android.Manifest.Permission.RecordAudio }, 123);
+                return;
+            }
+            ICall call = GetGalvaliaServiceInterface().CallUser(data.appUser.Email);
+            if (call == null)
+            {
+                Toast.MakeText(this, "Service is not started. Try stopping the service and starting it again before placing a call.", ToastLength.Long).Show();
+                return;
+            }
+            Intent callScreen = new Intent(this, typeof(ActivityCallScreen));
+            callScreen.PutExtra(FenreRelAndroid.Galvalia.GalvaliaService.CALL_ID, call.CallId);
+            callScreen.PutExtra("userName", data.appUser.Name);
+            callScreen.PutExtra("userImage", data.appUser.MainProfileImage);
+            callScreen.PutExtra("senderId", _token.userName);
+            callScreen.PutExtra("receiverId", data.appUser.Email);
+            StartActivity(callScreen);
+        }
+
+        public override void OnRequestPermissionsResult(int requestCode, String[] permissions, Android.Content.PM.Permission[] grantResults)
+        {
+            if (grantResults.Length > 0 && grantResults[0] == Android.Content.PM.Permission.Granted)
+            {
+                openPlaceCallActivity();
+            }
+            else
+            {
+                Toast.MakeText(this, "Unable to make call.Please allow required permissions.", ToastLength.Long).Show();
+            }
         }
 		
 		

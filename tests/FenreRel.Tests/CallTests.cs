@@ -50,12 +50,19 @@ namespace FenreRel.Tests
         static string[] History(Phone phone) => phone.Rows("recyclerViewcallHistoy")
             .Select(r => r.FindViewById<TextView>(Resource.Id.call_from).Text + " " + Phone.DrawableName(r.FindViewById<ImageView>(Resource.Id.call_status).ImageResource)).ToArray();
 
-        // Anna calls Ben from her call history, granting the microphone asked first, and Ben's phone rings.
-        string AnnaCallsBen()
+        // Anna calls Ben from her call history (or his member info, already open), granting the microphone asked first, and Ben's phone rings.
+        string AnnaCallsBen(bool fromMemberInfo = false)
         {
-            anna.Tap("button_CallHistory");
-            int row = Array.FindIndex(History(anna), r => r.StartsWith("Ben"));
-            anna.TapRow("recyclerViewcallHistoy", row, "homeLayout");
+            if (fromMemberInfo)
+            {
+                anna.Tap("callingInfo");
+            }
+            else
+            {
+                anna.Tap("button_CallHistory");
+                int row = Array.FindIndex(History(anna), r => r.StartsWith("Ben"));
+                anna.TapRow("recyclerViewcallHistoy", row, "homeLayout");
+            }
             Assert.Equal(new[] { Mic }, Assert.Single(anna.PermissionRequests).Permissions);
             anna.AnswerPermissions(true);
             Pump();
@@ -73,12 +80,9 @@ namespace FenreRel.Tests
                 return Assert.Single(backend.Store.Calls, c => c.CallId == callId);
         }
 
-        [Fact]
-        public void CallFromHistory_Answered_RunsTheDuration_TogglesAudio_AndTheServerHoldsTheEstablishedCall()
+        // Ben answers: both durations run and the server holds the established call.
+        CallEntry BenAnswers(string callId)
         {
-            ben.Grant(Mic);
-            string callId = AnnaCallsBen();
-
             ben.Tap("answerButton");
             PumpUntil(() => Text(anna, "callDuration") != "" && Text(ben, "callState") != "Incoming call");
             Assert.Empty(ben.Ringing);
@@ -87,6 +91,15 @@ namespace FenreRel.Tests
             Assert.Matches(@"^00:0[1-9]$", Text(ben, "callState"));
             var established = Log(callId);
             Assert.Equal(("anna@fenrerel.test", "ben@fenrerel.test", false), (established.From, established.To, established.Missed));
+            return established;
+        }
+
+        [Fact]
+        public void CallFromHistory_Answered_RunsTheDuration_TogglesAudio_AndTheServerHoldsTheEstablishedCall()
+        {
+            ben.Grant(Mic);
+            string callId = AnnaCallsBen();
+            var established = BenAnswers(callId);
 
             anna.Tap("muteIcon");
             anna.Tap("speakerIcon");
@@ -102,6 +115,24 @@ namespace FenreRel.Tests
             Assert.IsType<CallHistoryScreen>(anna.CurrentActivity);
             Assert.IsType<HomeScreen>(ben.CurrentActivity);
             Assert.Same(established, Log(callId));
+        }
+
+        [Fact]
+        public void CallFromTheMemberInfo_RefusedMicrophoneIsTold_GrantedRingsTheMember_AndAnsweredIsEstablishedOnBoth()
+        {
+            ben.Grant(Mic);
+            anna.Tap("button_Messages");
+            anna.TapRow("messageHistoryRecylcer", 1, "infoClick");
+            anna.Tap("callingInfo");
+            anna.AnswerPermissions(false);
+            Assert.Equal("Unable to make call.Please allow required permissions.", anna.Toasts.Last());
+            string callId = AnnaCallsBen(fromMemberInfo: true);
+            Assert.Equal(backend.Url + "/media/user/2/ben1.jpg", anna.Find<ImageView>("callerPhoto").ImageUrl);
+
+            BenAnswers(callId);
+            anna.Tap("endCall");
+            Pump();
+            Assert.IsType<UserInfoScreen>(anna.CurrentActivity);
         }
 
         [Fact]
@@ -132,9 +163,9 @@ namespace FenreRel.Tests
         }
 
         [Fact]
-        public void AnswerWithoutTheMicrophone_AsksForIt_AndTellsTheMemberOnceGranted()
+        public void AnswerWithoutTheMicrophone_AsksForIt_AndOnceGrantedAnswerAgainEstablishesTheCall()
         {
-            AnnaCallsBen();
+            string callId = AnnaCallsBen();
 
             ben.Tap("answerButton");
             Assert.Equal(new[] { Mic }, Assert.Single(ben.PermissionRequests).Permissions);
@@ -142,6 +173,8 @@ namespace FenreRel.Tests
             Pump();
             Assert.Equal("You may now answer the call", ben.Toasts.Last());
             Assert.Equal(ViewStates.Visible, anna.Find("callState").Visibility);
+            Assert.Equal(ViewStates.Visible, ben.Find("answerButton").Visibility);
+            BenAnswers(callId);
             anna.Tap("endCall");
             Pump();
         }
