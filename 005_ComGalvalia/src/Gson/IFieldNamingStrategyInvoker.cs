@@ -17,6 +17,7 @@ namespace Com.Galvalia.Gson {
 			__args [0] = new JniArgumentValue (native_p0);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 			var __rsval = global::Android.Runtime.JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 			global::System.GC.KeepAlive (p0);
 			return __rsval;
 		}

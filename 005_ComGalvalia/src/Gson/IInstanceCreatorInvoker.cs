@@ -19,6 +19,7 @@ namespace Com.Galvalia.Gson {
 			__args [0] = new JniArgumentValue (native_p0);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 			var __rsval = global::Java.Lang.Object.GetObject<Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			JNIEnv.DeleteLocalRef (native_p0);
 			global::System.GC.KeepAlive (p0);
 
 			return __rsval;

@@ -19,6 +19,8 @@ namespace Com.Galvalia.Gson {
 			__args [1] = new JniArgumentValue (native_p1);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 			var __rsval = global::Java.Lang.Object.GetObject<Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
+			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p1);
 			global::System.GC.KeepAlive (p0);
 			global::System.GC.KeepAlive (p1);
 			return __rsval;

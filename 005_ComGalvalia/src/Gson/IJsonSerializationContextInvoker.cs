@@ -17,6 +17,7 @@ namespace Com.Galvalia.Gson {
 			__args [0] = new JniArgumentValue (native_p0);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 			var __rsval = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Gson.JsonElement> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 			global::System.GC.KeepAlive (p0);
 			return __rsval;
 		}
@@ -33,6 +34,8 @@ namespace Com.Galvalia.Gson {
 			__args [1] = new JniArgumentValue (native_p1);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 			var __rsval = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Gson.JsonElement> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
+			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p1);
 			global::System.GC.KeepAlive (p0);
 			global::System.GC.KeepAlive (p1);
 			return __rsval;

@@ -21,6 +21,9 @@ namespace Com.Galvalia.Gson {
 			__args [2] = new JniArgumentValue (native_p2);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 			var __rsval = global::Java.Lang.Object.GetObject<global::Com.Galvalia.Gson.JsonElement> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_p1);
+			JNIEnv.DeleteLocalRef (native_p2);
 			global::System.GC.KeepAlive (p0);
 			global::System.GC.KeepAlive (p1);
 			global::System.GC.KeepAlive (p2);

@@ -21,6 +21,8 @@ namespace Org.Webrtc.Galvalia
             __args[1] = new JniArgumentValue(native_p1);
             var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod(__id, this, __args);
             var __rsval = global::Java.Lang.Object.GetObject<Org.Webrtc.Galvalia.ICameraVideoCapturer>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
+            JNIEnv.DeleteLocalRef(native_p0);
+            JNIEnv.DeleteLocalRef(native_p1);
             global::System.GC.KeepAlive(p1);
             return __rsval;
         }
@@ -49,6 +51,7 @@ namespace Org.Webrtc.Galvalia
             __args[0] = new JniArgumentValue(native_p0);
             var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod(__id, this, __args);
             var __rsval = __rm;
+            JNIEnv.DeleteLocalRef(native_p0);
             return __rsval;
         }
 
@@ -65,6 +68,7 @@ namespace Org.Webrtc.Galvalia
             __args[0] = new JniArgumentValue(native_p0);
             var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod(__id, this, __args);
             var __rsval = __rm;
+            JNIEnv.DeleteLocalRef(native_p0);
             return __rsval;
         }
 

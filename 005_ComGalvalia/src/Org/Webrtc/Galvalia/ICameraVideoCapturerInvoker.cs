@@ -18,6 +18,7 @@ namespace Org.Webrtc.Galvalia
             JniArgumentValue* __args = stackalloc JniArgumentValue[1];
             __args[0] = new JniArgumentValue(native_p0);
             _members.InstanceMethods.InvokeAbstractVoidMethod(__id, this, __args);
+            JNIEnv.DeleteLocalRef(native_p0);
             global::System.GC.KeepAlive(p0);
         }
         #endregion
