@@ -40,7 +40,7 @@ namespace FenreRel.Core.Service
                 {
                     client.DefaultRequestHeaders.Clear();
                     client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token);
-                    string url = EnvironmentSetting.API_URL + "/api/MessageAPI/history?toUser=" + emailIdofPartner + "&pagenumber=1&pagesize=1";
+                    string url = EnvironmentSetting.API_URL + "/api/MessageAPI/history?toUser=" + Uri.EscapeDataString(emailIdofPartner) + "&pagenumber=1&pagesize=1";
                     HttpResponseMessage response = await client.GetAsync(url);
                     var responseString = await response.Content.ReadAsStringAsync();
                     var resObj = JsonConvert.DeserializeObject<List<MessageHistory>>(responseString);
