@@ -299,7 +299,6 @@ namespace FenreRelAndroid
             base.OnResume();
             IntentFilter iF = new IntentFilter("android.intent.action.HEADSET_PLUG");
             RegisterReceiver(intentReceiver, iF);
-            base.OnResume();
         }
 
         protected override void OnServiceConnected()
@@ -322,6 +321,19 @@ namespace FenreRelAndroid
         {
             UnregisterReceiver(intentReceiver);
             base.OnPause();
+        }
+
+        protected override void OnDestroy()
+        {
+            if (timer != null)
+            {
+                timer.Stop();
+                timer = null;
+            }
+            audioManager.Mode = Mode.Normal;
+            audioManager.SpeakerphoneOn = false;
+            audioManager.MicrophoneMute = false;
+            base.OnDestroy();
         }
 
         public override void OnBackPressed()

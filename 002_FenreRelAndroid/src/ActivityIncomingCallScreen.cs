@@ -305,6 +305,19 @@ namespace FenreRelAndroid
             }
         }
 
+        protected override void OnDestroy()
+        {
+            if (timer != null)
+            {
+                timer.Stop();
+                timer = null;
+            }
+            audioManager.Mode = Mode.Normal;
+            audioManager.SpeakerphoneOn = false;
+            audioManager.MicrophoneMute = false;
+            base.OnDestroy();
+        }
+
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
         {
             if (grantResults.Length > 0 && grantResults[0] == Android.Content.PM.Permission.Granted)

@@ -119,6 +119,7 @@ namespace FenreRelAndroid
         #region menu
         public override bool OnPrepareOptionsMenu(IMenu menu)
         {
+            menu.Clear();
             MenuInflater.Inflate(Resource.Menu.ForgetPassword, menu);
             return base.OnPrepareOptionsMenu(menu);
         }

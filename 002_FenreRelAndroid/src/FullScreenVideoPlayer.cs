@@ -66,6 +66,7 @@ namespace FenreRelAndroid
             }
             public bool OnError(MediaPlayer mp, [GeneratedEnum] MediaError what, int extra)
             {
+                Utility.ShowProgressDialog(activty, ref activty._progress, false, "Loading video", "Please wait...");
                 activty.Finish();
                 return false;
             }

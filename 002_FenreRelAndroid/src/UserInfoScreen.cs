@@ -14,6 +14,7 @@ using FenreRel.Core.Service;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using Android.Gms.Maps;
 using Refractored.Controls;
 using Android.Support.V4.App;
@@ -100,8 +101,8 @@ namespace FenreRelAndroid
         ImageView backImage;
 
 		/// <summary>
-		/// These stay null unless all four coordinates were present; the travel-mode buttons pass
-		/// them unchanged to GetRequestURL.
+		/// These stay null unless all four coordinates were present; the travel-mode buttons draw
+		/// no route while they are null.
 		/// </summary>
 		LatLng sourceLatLang;
 		LatLng descLatLang;
@@ -218,8 +219,8 @@ namespace FenreRelAndroid
         private string GetRequestURL(LatLng origin, LatLng dest, string mode)
         {
             string url = "" + EnvironmentSetting.GOOGLE_API_URL + "/maps/api/directions/json?origin=" +
-                        +origin.Latitude + "," + origin.Longitude +
-                        "&destination=" + dest.Latitude + "," + dest.Longitude +
+                        origin.Latitude.ToString(CultureInfo.InvariantCulture) + "," + origin.Longitude.ToString(CultureInfo.InvariantCulture) +
+                        "&destination=" + dest.Latitude.ToString(CultureInfo.InvariantCulture) + "," + dest.Longitude.ToString(CultureInfo.InvariantCulture) +
                         "&mode=" + mode +
                         "&key=" + "YOUR_GOOGLE_MAPS_API_KEY";
 
@@ -270,7 +271,7 @@ namespace FenreRelAndroid
 
         /// <summary>
         /// Shows a progress dialog, fetches directions, and draws every step of every leg and route
-        /// as one geodesic polyline. Exceptions are caught and dropped, and the dialog is hidden
+        /// as one geodesic polyline. Exceptions show a short toast, and the dialog is hidden
         /// after the try block, so it closes on success and on failure.
         /// </summary>
         private async void callGoogleMapApi(string url)
@@ -314,10 +315,10 @@ namespace FenreRelAndroid
 
                 polylineOptions.AddAll(pointsList);
 
-                polylineOptions.InvokeColor(2131296354);
+                polylineOptions.InvokeColor(ContextCompat.GetColor(this, 2131296354));
                 polylineOptions.InvokeWidth(15);
                 polylineOptions.Geodesic(true);
-                polylineOptions.InvokeColor(2131296354);
+                polylineOptions.InvokeColor(ContextCompat.GetColor(this, 2131296354));
                 polylineOptions.InvokeWidth(10);
 
                 // Each call adds a new line; lines drawn by earlier button taps stay on the map.
@@ -327,6 +328,7 @@ namespace FenreRelAndroid
             catch (Exception ex)
             {
                 string s = ex.ToString();
+                Toast.MakeText(this, "Something went wrong", ToastLength.Short).Show();
             }
 
 
@@ -339,18 +341,21 @@ namespace FenreRelAndroid
 
             // Each travel button draws the route for its own mode between the positions set in
             // getProfileDetails.
+            if (sourceLatLang == null || descLatLang == null) return;
             string URL = GetRequestURL(sourceLatLang, descLatLang, "walking");
             callGoogleMapApi(URL);
         }
 
         private void Btn_car_Click(object sender, EventArgs e)
         {
+            if (sourceLatLang == null || descLatLang == null) return;
             string URL = GetRequestURL(sourceLatLang, descLatLang, "driving");
             callGoogleMapApi(URL);
         }
 
         private void Btn_bus_Click(object sender, EventArgs e)
         {
+            if (sourceLatLang == null || descLatLang == null) return;
             string URL = GetRequestURL(sourceLatLang, descLatLang, "transit");
             callGoogleMapApi(URL);
         }
@@ -447,15 +452,15 @@ namespace FenreRelAndroid
 
             if ((!string.IsNullOrEmpty(destinationlat)) && !string.IsNullOrEmpty(destinationlng) && !string.IsNullOrEmpty(sourcelng) && !string.IsNullOrEmpty(sourcelat))
             {
-                sourceLatLang = new LatLng(Convert.ToDouble(sourcelat), Convert.ToDouble(sourcelng));
-                descLatLang = new LatLng(Convert.ToDouble(destinationlat), Convert.ToDouble(destinationlng));
+                sourceLatLang = new LatLng(Convert.ToDouble(sourcelat, CultureInfo.InvariantCulture), Convert.ToDouble(sourcelng, CultureInfo.InvariantCulture));
+                descLatLang = new LatLng(Convert.ToDouble(destinationlat, CultureInfo.InvariantCulture), Convert.ToDouble(destinationlng, CultureInfo.InvariantCulture));
 
 
                 // The three lookups start without being awaited and run at the same time, each
                 // updating only its own button.
-                GoogleApiGetTime(sourceLatLang.Latitude.ToString() + "," + sourceLatLang.Longitude.ToString(), descLatLang.Latitude.ToString() + "," + descLatLang.Longitude.ToString(), "driving");
-                GoogleApiGetTime(sourceLatLang.Latitude.ToString() + "," + sourceLatLang.Longitude.ToString(), descLatLang.Latitude.ToString() + "," + descLatLang.Longitude.ToString(), "transit");
-                GoogleApiGetTime(sourceLatLang.Latitude.ToString() + "," + sourceLatLang.Longitude.ToString(), descLatLang.Latitude.ToString() + "," + descLatLang.Longitude.ToString(), "walking");
+                GoogleApiGetTime(sourceLatLang.Latitude.ToString(CultureInfo.InvariantCulture) + "," + sourceLatLang.Longitude.ToString(CultureInfo.InvariantCulture), descLatLang.Latitude.ToString(CultureInfo.InvariantCulture) + "," + descLatLang.Longitude.ToString(CultureInfo.InvariantCulture), "driving");
+                GoogleApiGetTime(sourceLatLang.Latitude.ToString(CultureInfo.InvariantCulture) + "," + sourceLatLang.Longitude.ToString(CultureInfo.InvariantCulture), descLatLang.Latitude.ToString(CultureInfo.InvariantCulture) + "," + descLatLang.Longitude.ToString(CultureInfo.InvariantCulture), "transit");
+                GoogleApiGetTime(sourceLatLang.Latitude.ToString(CultureInfo.InvariantCulture) + "," + sourceLatLang.Longitude.ToString(CultureInfo.InvariantCulture), descLatLang.Latitude.ToString(CultureInfo.InvariantCulture) + "," + descLatLang.Longitude.ToString(CultureInfo.InvariantCulture), "walking");
 
 
                 // The route first shown is the driving one.

@@ -1,12 +1,21 @@
 using System;
 using System.Globalization;
+using Android.App;
+using FenreRel.Core;
+using FenreRelAndroid;
 using FenreRelAndroid.Base;
 
 namespace FenreRel.Tests
 {
-    /// <summary>The rules of BAUtilities that the screens rest on.</summary>
-    public class BAUtilitiesTests
+    /// <summary>The rules of BAUtilities and the BABaseActivity helpers that the screens rest on.</summary>
+    public class BAUtilitiesTests : IClassFixture<BackendFixture>
     {
+        public BAUtilitiesTests(BackendFixture backend)
+        {
+            EnvironmentSetting.API_URL = backend.Url;
+            EnvironmentSetting.GOOGLE_API_URL = backend.Url;
+        }
+
         [Theory]
         [InlineData("anna@fenrerel.test", true)]
         [InlineData("anna@", false)]
@@ -31,7 +40,7 @@ namespace FenreRel.Tests
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             try
             {
-                Assert.Equal("Dec 01, 18:05:PM", BAUtilities.getDateConversion("2026-12-01 18:05:09"));
+                Assert.Equal("Dec 01, 06:05:PM", BAUtilities.getDateConversion("2026-12-01 18:05:09"));
             }
             finally
             {
@@ -57,6 +66,23 @@ namespace FenreRel.Tests
         public void GetFileExt(string fileName, string extension)
         {
             Assert.Equal(extension, BAUtilities.getFileExt(fileName));
+        }
+
+        [Fact]
+        public void BaseActivityHelpers_TitleTheSupportActionBar_AndLeaveAHiddenKeyboardHidden()
+        {
+            var phone = BackendFixture.SignIn("anna");
+            // Home has no focused view.
+            phone.RunOnMain(() => BAUtilities.hideSoftKeyboard(phone.CurrentActivity));
+            phone.Tap("button_ChangePassword");
+            var screen = Assert.IsType<ForgetPassword>(phone.CurrentActivity);
+
+            phone.RunOnMain(() => screen.updateFragmentTitle("Change password", true, false));
+            Assert.Equal("Change password", screen.SupportActionBar.Title);
+            phone.RunOnMain(() => screen.updateFragmentTitleCenter("Password", true, false));
+            Assert.Equal("Password", screen.SupportActionBar.Title.Trim());
+            phone.RunOnMain(() => screen.hideKeyBoard(screen));
+            Assert.False(phone.KeyboardShown);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading;
 using Android.App;
 using Android.Media;
+using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using FenreRel.Backend;
@@ -109,12 +110,20 @@ namespace FenreRel.Tests
             Assert.Equal((Mode.InCommunication, "AV_device_icon_speaker_off_b_2x"), (anna.Audio.Mode, Phone.DrawableName(anna.Find<ImageView>("speakerIcon").ImageResource)));
             anna.PlugHeadset(false);
             Assert.Equal((Mode.InCall, "ic_volume_down_black_24dp"), (anna.Audio.Mode, Phone.DrawableName(anna.Find<ImageView>("speakerIcon").ImageResource)));
+            ben.Tap("speakerIcon");
+            var durations = new[] { anna.Find<TextView>("callDuration"), ben.Find<TextView>("callState") };
 
             anna.Tap("endCall");
             Pump();
             Assert.IsType<CallHistoryScreen>(anna.CurrentActivity);
             Assert.IsType<HomeScreen>(ben.CurrentActivity);
             Assert.Same(established, Log(callId));
+            // Both phones' audio is back as before the call, and the closed screens' durations stop.
+            Assert.All(new[] { anna.Audio, ben.Audio }, audio => Assert.Equal((Mode.Normal, false, false), (audio.Mode, audio.SpeakerphoneOn, audio.MicrophoneMute)));
+            var shown = durations.Select(d => d.Text).ToArray();
+            Thread.Sleep(1200);
+            Pump();
+            Assert.Equal(shown, durations.Select(d => d.Text));
         }
 
         [Fact]
@@ -196,6 +205,11 @@ namespace FenreRel.Tests
             Assert.Equal(new[] { "David (2) ic_missed_call", "David ic_outgoing_call", "David ic_incomming_call" }, History(eva));
             // Eva is unregistered: no member info from her history.
             Assert.All(eva.Rows("recyclerViewcallHistoy"), r => Assert.Equal(ViewStates.Gone, r.FindViewById(Resource.Id.infoClick).Visibility));
+            // A row bound again when recycled places one call: one microphone request.
+            var history = eva.Find<RecyclerView>("recyclerViewcallHistoy");
+            eva.RunOnMain(() => history.GetAdapter().OnBindViewHolder(history.Holders[0], 1));
+            eva.TapRow("recyclerViewcallHistoy", 0, "homeLayout");
+            Assert.Single(eva.PermissionRequests);
         }
     }
 }

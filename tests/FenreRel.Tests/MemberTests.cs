@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Android.App;
+using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using FenreRel.Backend;
@@ -48,7 +50,9 @@ namespace FenreRel.Tests
         public void Nearby_ShowsEachMember_HidingDistanceAndCityAsTheServerSays()
         {
             var ben = backend.Store.ByEmail("ben@fenrerel.test");
+            var withoutCode = backend.Store.ByEmail("carla@fenrerel.test");
             ben.City = "";
+            withoutCode.ValidationCode = null;
             try
             {
                 var phone = BackendFixture.SignIn("anna");
@@ -64,10 +68,15 @@ namespace FenreRel.Tests
                     Assert.False(Shows(NearbyRow(phone, name), "distanceText") || Shows(NearbyRow(phone, name), "distance_city_name"));
                 // The badge for a validation code.
                 Assert.Equal(new[] { "Anna", "David" }, phone.Rows("recyclerViewNearby").Where(r => Shows(r, "home_verify")).Select(r => Text(r, "nameText")));
+                // Carla, without any validation code, is bound all the same.
+                Assert.Equal("Slim", Text(carla, "description1"));
+                phone.Tap(carla);
+                Assert.Equal("Carla", Assert.IsType<ListDetailsScreen>(phone.CurrentActivity).FindViewById<TextView>(Resource.Id.nameText).Text);
             }
             finally
             {
                 ben.City = "Berlin";
+                withoutCode.ValidationCode = "";
             }
         }
 
@@ -126,6 +135,13 @@ namespace FenreRel.Tests
             Assert.Equal("Carla", phone.Find<TextView>("nameText").Text);
             Assert.Equal("Nice profile!", Text(phone.Rows("chatList").Single(), "text_receiver"));
             phone.Back();
+            // Carla's row, recycled for Ben's conversation, opens Ben's chat alone.
+            var inbox = phone.Find<RecyclerView>("messageHistoryRecylcer");
+            phone.RunOnMain(() => inbox.GetAdapter().OnBindViewHolder(inbox.Holders[0], 1));
+            phone.TapRow("messageHistoryRecylcer", 0);
+            Assert.Equal("Ben", phone.Find<TextView>("nameText").Text);
+            phone.Back();
+            Assert.IsType<MessageInboxScreen>(phone.CurrentActivity);
             phone.TapRow("messageHistoryRecylcer", 1, "infoClick");
             Assert.IsType<UserInfoScreen>(phone.CurrentActivity);
             Assert.Equal("Ben", phone.Find<TextView>("userNameInfo").Text);
@@ -154,6 +170,12 @@ namespace FenreRel.Tests
                 Assert.False(Shows(rows[2], "text_receiver"));
                 Assert.Equal(backend.Url + "/media/chat/clip_thumb.jpg", Url(rows[3], "senderImage"));
                 Assert.False(Shows(rows[3], "text_sender") || Shows(rows[3], "readStatus"));
+
+                // Ben receives Anna's video as its thumbnail too.
+                var ben = BackendFixture.SignIn("ben");
+                ben.Tap("button_Messages");
+                ben.TapRow("messageHistoryRecylcer", 0);
+                Assert.Equal(backend.Url + "/media/chat/clip_thumb.jpg", Url(ben.Rows("chatList")[3], "receiverImage"));
             }
             finally
             {
@@ -165,11 +187,15 @@ namespace FenreRel.Tests
         public void ChatAttachments_OpenTheImageViewer_AndTheVideoPlayerThatClosesWhenDoneOrFailed()
         {
             var phone = ChatWithBen();
+            // The photo's row view, used again for its message, opens one viewer.
+            var chat = phone.Find<ListView>("chatList");
+            phone.RunOnMain(() => chat.Adapter.GetView(2, chat.Rows[2], chat));
 
             phone.TapRow("chatList", 2, "receiverImage");
             Assert.IsType<FullScreenImageViewer>(phone.CurrentActivity);
             Assert.Equal(backend.Url + "/media/chat/beach.jpg", phone.Find<ImageView>("fullImage").ImageUrl);
             phone.Back();
+            Assert.IsType<ChattingScreen>(phone.CurrentActivity);
 
             foreach (bool failed in new[] { false, true })
             {
@@ -188,15 +214,27 @@ namespace FenreRel.Tests
         {
             var phone = BackendFixture.SignIn("anna");
             phone.Tap("button_Messages");
-            phone.TapRow("messageHistoryRecylcer", 1, "infoClick");
+            // The same in a locale that writes a decimal comma.
+            var previous = CultureInfo.CurrentCulture;
+            var decimalComma = (CultureInfo) CultureInfo.InvariantCulture.Clone();
+            (decimalComma.NumberFormat.NumberDecimalSeparator, decimalComma.NumberFormat.NumberGroupSeparator) = (",", ".");
+            CultureInfo.CurrentCulture = decimalComma;
+            try
+            {
+                phone.TapRow("messageHistoryRecylcer", 1, "infoClick");
 
-            Assert.Equal(backend.Url + "/media/user/2/ben1.jpg", phone.Find<ImageView>("profileImage").ImageUrl);
-            Assert.Equal(new[] { "Car 2 mins", "Bus 4 mins", "Walk 23 mins" }, new[] { "btn_care", "btn_Bus", "btn_walk" }.Select(id => phone.Find<TextView>(id).Text));
-            var map = phone.Find<Android.Gms.Maps.MapView>("map").Map;
-            Assert.Equal(2, map.Markers.Count());
-            Assert.Equal(8, map.Polylines.Single().Points.Count);
-            phone.Tap("btn_walk");
-            Assert.Equal(2, map.Polylines.Count());
+                Assert.Equal(backend.Url + "/media/user/2/ben1.jpg", phone.Find<ImageView>("profileImage").ImageUrl);
+                Assert.Equal(new[] { "Car 2 mins", "Bus 4 mins", "Walk 23 mins" }, new[] { "btn_care", "btn_Bus", "btn_walk" }.Select(id => phone.Find<TextView>(id).Text));
+                var map = phone.Find<Android.Gms.Maps.MapView>("map").Map;
+                Assert.Equal(2, map.Markers.Count());
+                Assert.Equal(8, map.Polylines.Single().Points.Count);
+                phone.Tap("btn_walk");
+                Assert.Equal(2, map.Polylines.Count());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = previous;
+            }
 
             Assert.Equal("Block this User", phone.Find<TextView>("blockUser").Text);
             phone.Tap("blockUser");
@@ -228,6 +266,7 @@ namespace FenreRel.Tests
 
                 Assert.Equal("Eva", phone.Find<TextView>("userNameInfo").Text);
                 Assert.Contains("System did not have location information", phone.Toasts);
+                phone.Tap("btn_walk");
                 Assert.Empty(phone.Find<Android.Gms.Maps.MapView>("map").Map.Polylines);
             }
             finally

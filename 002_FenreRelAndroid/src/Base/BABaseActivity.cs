@@ -117,7 +117,7 @@ namespace FenreRelAndroid.Base
             try
             {
                 InputMethodManager imm = (InputMethodManager)baRegisterActivity.GetSystemService(Context.InputMethodService);
-                imm.ToggleSoftInput(ShowFlags.Implicit, HideSoftInputFlags.None);
+                imm.HideSoftInputFromWindow(baRegisterActivity.CurrentFocus?.WindowToken, HideSoftInputFlags.None);
             }
             catch (Exception ex)
             {
@@ -128,7 +128,7 @@ namespace FenreRelAndroid.Base
         {
             try
             {
-                var action = ActionBar;
+                var action = SupportActionBar;
                 action.Title = title;
                 action.SetDisplayShowTitleEnabled(true);
                 action.SetDisplayHomeAsUpEnabled(isBackEnabled);
@@ -144,7 +144,7 @@ namespace FenreRelAndroid.Base
         {
             try
             {
-                var action = ActionBar;
+                var action = SupportActionBar;
                 action.Title = "                  " +title;
                 action.SetDisplayShowTitleEnabled(true);
                 action.SetDisplayHomeAsUpEnabled(isBackEnabled);

@@ -125,7 +125,7 @@ namespace FenreRelAndroid.Base
         {
 
             DateTime dateTime = DateTime.ParseExact(dateString, "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
-            String str3 = dateTime.ToString("MMM dd, HH:mm:tt");
+            String str3 = dateTime.ToString("MMM dd, hh:mm:tt");
             return str3;
         }
 
@@ -162,7 +162,7 @@ namespace FenreRelAndroid.Base
         public static void hideSoftKeyboard(Activity activity)
         {
             Android.Views.InputMethods.InputMethodManager inputMethodManager = (Android.Views.InputMethods.InputMethodManager)activity.GetSystemService(Context.InputMethodService);
-            inputMethodManager.HideSoftInputFromWindow(activity.CurrentFocus.WindowToken, 0);
+            inputMethodManager.HideSoftInputFromWindow(activity.CurrentFocus?.WindowToken, 0);
         }
 
     }

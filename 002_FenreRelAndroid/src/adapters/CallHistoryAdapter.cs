@@ -76,18 +76,22 @@ namespace FenreRelAndroid.adapters
                     holder.callingStatus.SetImageResource(Resource.Drawable.ic_incomming_call);
                 }
                 holder.dateAndtimeText.Text = callLogModel.DateTimeString;
-                holder.homeLayout.Click += (sender1, e1) => {
+                holder.homeLayout.Click -= holder.layoutClickHandler;
+                holder.layoutClickHandler = (sender1, e1) => {
 
                     ((CallHistoryScreen)context).openPlaceCallActivity(callLogModel.name, callLogModel.callerID,callLogModel.image);
                    
                 };
-                holder.infoClick.Click += (sender1, e1) => {
+                holder.homeLayout.Click += holder.layoutClickHandler;
+                holder.infoClick.Click -= holder.infoClickHandler;
+                holder.infoClickHandler = (sender1, e1) => {
                     Intent intent = new Intent(context, typeof(UserInfoScreen));
                     intent.PutExtra("id", callLogModel.UserID);
                     intent.PutExtra("name", callLogModel.name);
                     intent.PutExtra("image", callLogModel.image);
                     context.StartActivity(intent);
                 };
+                holder.infoClick.Click += holder.infoClickHandler;
                 if (userTOken.accStatus == "Unregistered")
                 {
                     holder.infoClick.Visibility = ViewStates.Gone;
@@ -121,6 +125,7 @@ namespace FenreRelAndroid.adapters
         public TextView dateAndtimeText;
         public ImageView imageView;
         public ImageView callingStatus;
+        public EventHandler layoutClickHandler, infoClickHandler;
 
         public CallingAdapterListViewHolder(View itemView) : base(itemView)
         {

@@ -54,6 +54,7 @@ namespace FenreRelAndroid.adapters
             public ImageView receiverImage;
             public ImageView readStatus;
             public LinearLayout ll_send, ll_receive;
+            public EventHandler senderImageClickHandler, receiverImageClickHandler;
         }
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
@@ -153,10 +154,15 @@ namespace FenreRelAndroid.adapters
                 if (Common.checkIfAttachment(conversation_list_collection.message))
                 {
                     viewHolder.receiverImage.Visibility = ViewStates.Visible;
+                    string fileName = conversation_list_collection.message;
+                    if (Common.checkIfVideo(conversation_list_collection.message))
+                    {
+                        fileName = System.IO.Path.GetFileNameWithoutExtension(conversation_list_collection.message) + "_thumb.jpg";
+                    }
 
                     try
                     {
-                        string newUrl = EnvironmentSetting.API_URL + "/media/chat/" + conversation_list_collection.message;
+                        string newUrl = EnvironmentSetting.API_URL + "/media/chat/" + fileName;
                         Picasso.With(context)
                             .Load(newUrl)
                             .Resize(200, 200)
@@ -196,7 +202,8 @@ namespace FenreRelAndroid.adapters
             }
             viewHolder.senderTime.Visibility = ViewStates.Gone;
             viewHolder.textTimeReceiver.Visibility = ViewStates.Gone;
-            viewHolder.senderImage.Click += (sender, e) =>
+            viewHolder.senderImage.Click -= viewHolder.senderImageClickHandler;
+            viewHolder.senderImageClickHandler = (sender, e) =>
             {
                 if (Common.checkIfImage(conversation_list_collection.message))
                 {
@@ -213,7 +220,9 @@ namespace FenreRelAndroid.adapters
                     context.StartActivity(intent);
                 }
             };
-            viewHolder.receiverImage.Click += (sender, e) =>
+            viewHolder.senderImage.Click += viewHolder.senderImageClickHandler;
+            viewHolder.receiverImage.Click -= viewHolder.receiverImageClickHandler;
+            viewHolder.receiverImageClickHandler = (sender, e) =>
             {
                 if (Common.checkIfImage(conversation_list_collection.message))
                 {
@@ -230,6 +239,7 @@ namespace FenreRelAndroid.adapters
                     context.StartActivity(intent);
                 }
             };
+            viewHolder.receiverImage.Click += viewHolder.receiverImageClickHandler;
             return convertView;
         }
 

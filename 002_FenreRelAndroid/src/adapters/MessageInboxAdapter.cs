@@ -61,20 +61,24 @@ namespace FenreRelAndroid.adapters
                 holder.messageText.Text = friendsModel.Message;
                 holder.dateAndtimeText.Text = friendsModel.CreatedOnString;
                 holder.unreadedMessage.Visibility = ViewStates.Gone;
-                holder.homeLayout.Click += (sender1, e1) => {
+                holder.homeLayout.Click -= holder.layoutClickHandler;
+                holder.layoutClickHandler = (sender1, e1) => {
                     Intent intent = new Intent(context, typeof(ChattingScreen));
                     intent.PutExtra("id", friendsModel.UserID);
                     intent.PutExtra("name", friendsModel.name);
                     intent.PutExtra("image", friendsModel.image);
                     context.StartActivity(intent);
                 };
-                holder.infoClick.Click += (sender1, e1) => {
+                holder.homeLayout.Click += holder.layoutClickHandler;
+                holder.infoClick.Click -= holder.infoClickHandler;
+                holder.infoClickHandler = (sender1, e1) => {
                     Intent intent = new Intent(context, typeof(UserInfoScreen));
                     intent.PutExtra("id", friendsModel.UserID);
                     intent.PutExtra("name", friendsModel.name);
                     intent.PutExtra("image", friendsModel.image);
                     context.StartActivity(intent);
                 };
+                holder.infoClick.Click += holder.infoClickHandler;
                 if (userTOken.accStatus == "Unregistered")
                 {
                     holder.infoClick.Visibility = ViewStates.Gone;
@@ -108,6 +112,7 @@ namespace FenreRelAndroid.adapters
         public TextView dateAndtimeText;
         public ImageView imageView;
         public ImageView unreadedMessage;
+        public EventHandler layoutClickHandler, infoClickHandler;
 
         public MessageAdapterListViewHolder(View itemView) : base(itemView)
         {

@@ -75,7 +75,7 @@ namespace FenreRelAndroid.adapters
                 holder.home_verify.Visibility = ViewStates.Gone;
                 
 
-                if (!string.IsNullOrEmpty(current.UserValidationCode.Trim()))
+                if (!string.IsNullOrEmpty(current.UserValidationCode?.Trim()))
                 {
                     holder.home_verify.Visibility = ViewStates.Visible;
                 }

@@ -28,7 +28,6 @@ namespace Android.App
         internal State state;
         FrameLayout content;
         FragmentManager fragmentManager;
-        ActionBar actionBar;
         MenuInflater menuInflater;
 
         public Activity()
@@ -44,11 +43,9 @@ namespace Android.App
         // The root that SetContentView fills: the window's content frame.
         internal FrameLayout Content => content ?? (content = new FrameLayout(this) { WindowTokenOfRoot = new Binder() });
 
-        public View CurrentFocus => Content.FindFocus() ?? Content;
+        public View CurrentFocus => Content.FindFocus();
 
         public FragmentManager FragmentManager => fragmentManager ?? (fragmentManager = new FragmentManager(this));
-
-        public ActionBar ActionBar => actionBar ?? (actionBar = new ActionBar());
 
         public MenuInflater MenuInflater => menuInflater ?? (menuInflater = new MenuInflater());
 
@@ -195,27 +192,6 @@ namespace Android.App
         {
             OnDestroy();
             state = State.Destroyed;
-        }
-    }
-
-    public partial class ActionBar : Java.Lang.Object
-    {
-        public string Title { get; set; }
-
-        public void SetDisplayShowTitleEnabled(bool showTitle)
-        {
-        }
-
-        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp)
-        {
-        }
-
-        public void SetDisplayUseLogoEnabled(bool useLogo)
-        {
-        }
-
-        public void SetDisplayShowHomeEnabled(bool showHome)
-        {
         }
     }
 }

@@ -78,6 +78,9 @@ namespace Android.App
 
         public Vibrator Vibrator { get; }
 
+        // Stand-in's own: whether the soft keyboard shows.
+        public bool KeyboardShown { get; internal set; }
+
         public bool NetworkConnected { get; } = true;
 
         public Location LastKnownLocation { get; }
@@ -158,7 +161,7 @@ namespace Android.App
                 case Context.ConnectivityService:
                     return new ConnectivityManager(this);
                 case Context.InputMethodService:
-                    return new InputMethodManager();
+                    return new InputMethodManager(this);
                 case Context.LayoutInflaterService:
                     return LayoutInflater.From(context);
                 case Context.LocationService:

@@ -11,6 +11,8 @@ namespace Android.Views
     public partial interface IMenu : IJavaObject
     {
         IMenuItem Add(int groupId, int itemId, int order, string title);
+
+        void Clear();
     }
 
     public partial interface IMenuItem : IJavaObject
@@ -28,6 +30,11 @@ namespace Android.Views
             var item = new MenuItem(itemId);
             items.Add(item);
             return item;
+        }
+
+        public void Clear()
+        {
+            items.Clear();
         }
 
         public IMenuItem FindItem(int id) => items.FirstOrDefault(i => i.ItemId == id);

@@ -34,6 +34,11 @@ namespace Android.Support.V4.Content
         {
             return context.CheckSelfPermission(permission);
         }
+
+        public static int GetColor(Context context, int id)
+        {
+            return Android.Content.Res.ResourceTable.Color(id);
+        }
     }
 }
 

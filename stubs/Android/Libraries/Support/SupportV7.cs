@@ -1,5 +1,5 @@
-// Stand-in for the Android Support Library v7 the app uses: AppCompatActivity, and RecyclerView (rows
-// made and bound through the adapter) with its linear layout manager.
+// Stand-in for the Android Support Library v7 the app uses: AppCompatActivity with its support action
+// bar, and RecyclerView (rows made and bound through the adapter) with its linear layout manager.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -10,6 +10,30 @@ namespace Android.Support.V7.App
 {
     public partial class AppCompatActivity : Android.Support.V4.App.FragmentActivity
     {
+        ActionBar supportActionBar;
+
+        public ActionBar SupportActionBar => supportActionBar ?? (supportActionBar = new ActionBar());
+    }
+
+    public partial class ActionBar : Java.Lang.Object
+    {
+        public string Title { get; set; }
+
+        public void SetDisplayShowTitleEnabled(bool showTitle)
+        {
+        }
+
+        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp)
+        {
+        }
+
+        public void SetDisplayUseLogoEnabled(bool useLogo)
+        {
+        }
+
+        public void SetDisplayShowHomeEnabled(bool showHome)
+        {
+        }
     }
 }
 
@@ -29,6 +53,7 @@ namespace Android.Support.V7.Widget
     public partial class RecyclerView : ViewGroup
     {
         readonly List<ViewHolder> holders = new List<ViewHolder>();
+        Adapter adapter;
 
         public RecyclerView(Context context)
             : base(context)
@@ -53,8 +78,11 @@ namespace Android.Support.V7.Widget
         {
         }
 
+        public Adapter GetAdapter() => adapter;
+
         public void SetAdapter(Adapter adapter)
         {
+            this.adapter = adapter;
             RemoveAllViews();
             holders.Clear();
             int count = adapter?.ItemCount ?? 0;

@@ -154,6 +154,16 @@ namespace Android.Content.Res
             return strings;
         }
 
+        // A colour from values/*.xml ("#RRGGBB" or "#AARRGGBB") as ARGB.
+        internal static int Color(int id)
+        {
+            var name = Name("Color", id);
+            if (name == null || !Values("color").TryGetValue("color/" + name, out var value))
+                throw new Resources.NotFoundException("Resource ID #0x" + id.ToString("x") + " is not a color");
+            var hex = value.TrimStart('#');
+            return unchecked((int) Convert.ToUInt32(hex.Length == 6 ? "FF" + hex : hex, 16));
+        }
+
         internal static string String(string name)
         {
             return Values("string").TryGetValue("string/" + name, out var s) ? s : null;

@@ -1,18 +1,32 @@
-// Stand-in for Android.Views.InputMethods.InputMethodManager: the soft keyboard, which the console does not show.
+// Stand-in for Android.Views.InputMethods.InputMethodManager: the phone's soft keyboard, shown or hidden
+// (the console does not draw it).
 using System;
+using Android.App;
 using Android.OS;
 
 namespace Android.Views.InputMethods
 {
     public partial class InputMethodManager : Java.Lang.Object
     {
+        readonly Phone phone;
+
+        internal InputMethodManager(Phone phone)
+        {
+            this.phone = phone;
+        }
+
+        // Hides the keyboard for a window of the phone; false when no window was named or it was not shown.
         public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags)
         {
-            return windowToken != null;
+            bool shown = phone.KeyboardShown;
+            if (windowToken != null)
+                phone.KeyboardShown = false;
+            return windowToken != null && shown;
         }
 
         public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags)
         {
+            phone.KeyboardShown = !phone.KeyboardShown;
         }
     }
 
