@@ -18,10 +18,11 @@ namespace Android.Views.InputMethods
         // Hides the keyboard for a window of the phone; false when no window was named or it was not shown.
         public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags)
         {
+            if (windowToken == null)
+                return false;
             bool shown = phone.KeyboardShown;
-            if (windowToken != null)
-                phone.KeyboardShown = false;
-            return windowToken != null && shown;
+            phone.KeyboardShown = false;
+            return shown;
         }
 
         public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags)
