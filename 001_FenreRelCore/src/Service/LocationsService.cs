@@ -28,7 +28,7 @@ namespace FenreRel.Core.Service
                     var getResponse = await httpClient.GetAsync(Url);
                     // IsSuccessStatusCode covers every 2xx code and the second test narrows it to
                     // exactly 200, so a 204 reply falls to the else branch and is reported as 400.
-                    if (getResponse.IsSuccessStatusCode && (int)getResponse.StatusCode == (int)System.Net.HttpStatusCode.OK)
+                    if (getResponse.IsSuccessStatusCode && getResponse.StatusCode == System.Net.HttpStatusCode.OK)
                     {
                         using (HttpContent content = getResponse.Content)
                         {
@@ -77,7 +77,7 @@ namespace FenreRel.Core.Service
                 {
                     string Url = EnvironmentSetting.API_URL + "/api/LocationAPI/GetCityFromPlaceId?placeID=" + placeID;
                     var getResponse = await httpClient.GetAsync(Url);
-                    if (getResponse.IsSuccessStatusCode && (int)getResponse.StatusCode == (int)System.Net.HttpStatusCode.OK)
+                    if (getResponse.IsSuccessStatusCode && getResponse.StatusCode == System.Net.HttpStatusCode.OK)
                     {
                         using (HttpContent content = getResponse.Content)
                         {

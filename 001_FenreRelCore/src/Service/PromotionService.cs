@@ -24,7 +24,7 @@ namespace FenreRel.Core.Service
                     // value.
                     string Url = EnvironmentSetting.API_URL + "/api/BannerAPI/GetBanner?locaiton=" + type;
                     var getResponse = await httpClient.GetAsync(Url);
-                    if (getResponse.IsSuccessStatusCode && (int)getResponse.StatusCode == (int)System.Net.HttpStatusCode.OK)
+                    if (getResponse.IsSuccessStatusCode && getResponse.StatusCode == System.Net.HttpStatusCode.OK)
                     {
                         using (HttpContent content = getResponse.Content)
                         {
