@@ -24,8 +24,7 @@ namespace FenreRel.Core.Service
                     string url = EnvironmentSetting.API_URL + "/api/CallAPI/loadCallLogs";
                     HttpResponseMessage response = await client.GetAsync(url);
                     var responseString = await response.Content.ReadAsStringAsync();
-                    var resObj = JsonConvert.DeserializeObject<List<tblCallLogModel>>(responseString);
-                    return resObj;
+                    return JsonConvert.DeserializeObject<List<tblCallLogModel>>(responseString);
                 }
                 catch (Exception ex)
                 {

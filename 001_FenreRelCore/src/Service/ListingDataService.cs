@@ -32,8 +32,7 @@ namespace FenreRel.Core.Service
                     {
                         throw new HttpRequestException(responseString);
                     }
-                    var resObj = JsonConvert.DeserializeObject<UserDetailModel>(responseString);
-                    return resObj;
+                    return JsonConvert.DeserializeObject<UserDetailModel>(responseString);
                 }
                 catch (Exception ex)
                 {
@@ -53,8 +52,7 @@ namespace FenreRel.Core.Service
                     string url = EnvironmentSetting.API_URL + "/api/ListingAPI/NearbyUsers";
                     HttpResponseMessage response = await client.GetAsync(url);
                     var responseString = await response.Content.ReadAsStringAsync();
-                    var resObj = JsonConvert.DeserializeObject<List<User_list>>(responseString);
-                    return resObj;
+                    return JsonConvert.DeserializeObject<List<User_list>>(responseString);
                 }
                 catch (Exception ex)
                 {
@@ -74,8 +72,7 @@ namespace FenreRel.Core.Service
                     string url = EnvironmentSetting.API_URL + "/api/ListingAPI/GetUserImages?userId=" + userId;
                     HttpResponseMessage response = await client.GetAsync(url);
                     var responseString = await response.Content.ReadAsStringAsync();
-                    var resObj = JsonConvert.DeserializeObject<GetImagesModel>(responseString);
-                    return resObj;
+                    return JsonConvert.DeserializeObject<GetImagesModel>(responseString);
                 }
                 catch (Exception ex)
                 {
@@ -93,8 +90,7 @@ namespace FenreRel.Core.Service
                     string url = EnvironmentSetting.API_URL + "/api/FaqAPI/GetFaq";
                     HttpResponseMessage response = await client.GetAsync(url);
                     var responseString = await response.Content.ReadAsStringAsync();
-                    var resObj = JsonConvert.DeserializeObject<List<ModelFaq>>(responseString);
-                    return resObj;
+                    return JsonConvert.DeserializeObject<List<ModelFaq>>(responseString);
                 }
                 catch (Exception ex)
                 {

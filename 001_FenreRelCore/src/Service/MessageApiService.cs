@@ -22,8 +22,7 @@ namespace FenreRel.Core.Service
                     string url = EnvironmentSetting.API_URL + "/api/MessageAPI/loadMsgHistory";
                     HttpResponseMessage response = await client.GetAsync(url);
                     var responseString = await response.Content.ReadAsStringAsync();
-                    var resObj = JsonConvert.DeserializeObject<List<MessageHistoryModel>>(responseString);
-                    return resObj;
+                    return JsonConvert.DeserializeObject<List<MessageHistoryModel>>(responseString);
                 }
                 catch (Exception ex)
                 {
@@ -43,8 +42,7 @@ namespace FenreRel.Core.Service
                     string url = EnvironmentSetting.API_URL + "/api/MessageAPI/history?toUser=" + Uri.EscapeDataString(emailIdofPartner) + "&pagenumber=1&pagesize=1";
                     HttpResponseMessage response = await client.GetAsync(url);
                     var responseString = await response.Content.ReadAsStringAsync();
-                    var resObj = JsonConvert.DeserializeObject<List<MessageHistory>>(responseString);
-                    return resObj;
+                    return JsonConvert.DeserializeObject<List<MessageHistory>>(responseString);
                 }
                 catch (Exception ex)
                 {

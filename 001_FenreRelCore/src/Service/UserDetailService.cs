@@ -29,7 +29,7 @@ namespace FenreRel.Core.Service
                             {
                                 if (response.Content != null)
                                 {
-                                    var mycontent = await content.ReadAsStringAsync();
+                                    await content.ReadAsStringAsync();
                                 }
                             }
                             return true;
@@ -62,7 +62,7 @@ namespace FenreRel.Core.Service
                           var message =
                               await client.PostAsync(EnvironmentSetting.API_URL + "/api/FileAPI/Upload", content))
                         {
-                            return await message.Content.ReadAsStringAsync(); ;
+                            return await message.Content.ReadAsStringAsync();
                         }
                     }
                 }
