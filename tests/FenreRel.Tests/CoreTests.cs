@@ -81,7 +81,7 @@ namespace FenreRel.Tests
         {
             string token = backend.Login(Anna, "anna123");
             var bytes = new byte[] { 0xFF, 0xD8, 1, 2, 3 };
-            string raw = await new UserDetailService().Upload1(bytes, token);
+            string raw = await new UserDetailService().UploadJpeg(bytes, token);
             string base64 = await new UserDetailService().Upload(bytes, token);
             Assert.Contains("\"Length\":5", raw);
             Assert.Contains("\"Length\":5", base64);

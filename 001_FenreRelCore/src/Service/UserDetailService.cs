@@ -45,7 +45,7 @@ namespace FenreRel.Core.Service
             }
         }
 
-        public async Task<string> Upload1(byte[] image, string token)
+        public async Task<string> UploadJpeg(byte[] image, string token)
         {
             try
             {
