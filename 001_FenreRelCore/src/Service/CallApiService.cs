@@ -67,14 +67,14 @@ namespace FenreRel.Core.Service
 
         public async Task<KeyValuePair<int, string>> SaveCallLogs(tblCallLog model, string token)
         {
-            var requestBodyString = new StringContent(JsonConvert.SerializeObject(model), System.Text.Encoding.UTF8, "application/json");
+            var requestContent = new StringContent(JsonConvert.SerializeObject(model), System.Text.Encoding.UTF8, "application/json");
             try
             {
                 using (HttpClient client = new HttpClient())
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/json");
                     client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token);
-                    using (HttpResponseMessage response = await client.PostAsync(EnvironmentSetting.API_URL + "/api/CallAPI/SaveCallLogs", requestBodyString))
+                    using (HttpResponseMessage response = await client.PostAsync(EnvironmentSetting.API_URL + "/api/CallAPI/SaveCallLogs", requestContent))
                     {
                         if (response.IsSuccessStatusCode && response.StatusCode == System.Net.HttpStatusCode.OK)
                         {

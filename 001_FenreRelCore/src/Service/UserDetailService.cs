@@ -16,12 +16,12 @@ namespace FenreRel.Core.Service
             try
             {
                 var url = EnvironmentSetting.API_URL + "/api/UserDetailAPI/ReportUser";
-                HttpContent content1 = new StringContent(await Task.Run(() => { return JsonConvert.SerializeObject(model); }), Encoding.UTF8, "application/json");
+                HttpContent requestContent = new StringContent(await Task.Run(() => { return JsonConvert.SerializeObject(model); }), Encoding.UTF8, "application/json");
 
 
                 using (var client = new HttpClient())
                 {
-                    using (var response = await client.PostAsync(url, content1))
+                    using (var response = await client.PostAsync(url, requestContent))
                     {
                         if (response.IsSuccessStatusCode && response.StatusCode == System.Net.HttpStatusCode.OK)
                         {
@@ -117,9 +117,9 @@ namespace FenreRel.Core.Service
                         {
                             if (getResponse.Content != null)
                             {
-                                var v = await content.ReadAsStringAsync();
+                                var data = await content.ReadAsStringAsync();
 
-                                return new KeyValuePair<int, string>(200, v);
+                                return new KeyValuePair<int, string>(200, data);
                             }
                         }
                     }
@@ -129,9 +129,9 @@ namespace FenreRel.Core.Service
                         {
                             if (getResponse.Content != null)
                             {
-                                var v = await content.ReadAsStringAsync();
+                                var data = await content.ReadAsStringAsync();
 
-                                return new KeyValuePair<int, string>(400, v);
+                                return new KeyValuePair<int, string>(400, data);
                             }
                         }
                     }
@@ -148,7 +148,7 @@ namespace FenreRel.Core.Service
 
         public async Task<KeyValuePair<int, string>> SavePushNotification(string token, SettingModel model)
         {
-            HttpContent content1 = new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json");
+            HttpContent requestContent = new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json");
 
 
             try
@@ -157,7 +157,7 @@ namespace FenreRel.Core.Service
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/json");
                     client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token);
-                    using (var response = await client.PostAsync(EnvironmentSetting.API_URL + "/api/SettingAPI/SavePushNotification", content1))
+                    using (var response = await client.PostAsync(EnvironmentSetting.API_URL + "/api/SettingAPI/SavePushNotification", requestContent))
                     {
                         if (response.IsSuccessStatusCode && response.StatusCode == System.Net.HttpStatusCode.OK)
                         {
@@ -188,7 +188,7 @@ namespace FenreRel.Core.Service
         }
         public async Task<KeyValuePair<int, string>> SaveSetting(string token, SettingModel model)
         {
-            HttpContent content1 = new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json");
+            HttpContent requestContent = new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json");
 
 
             try
@@ -197,7 +197,7 @@ namespace FenreRel.Core.Service
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/json");
                     client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token);
-                    using (var response = await client.PostAsync(EnvironmentSetting.API_URL + "/api/SettingAPI/SaveSetting", content1))
+                    using (var response = await client.PostAsync(EnvironmentSetting.API_URL + "/api/SettingAPI/SaveSetting", requestContent))
                     {
                         if (response.IsSuccessStatusCode && response.StatusCode == System.Net.HttpStatusCode.OK)
                         {
@@ -229,7 +229,7 @@ namespace FenreRel.Core.Service
 
         public async Task<KeyValuePair<int, string>> SaveLocation(string token, UserLocation model)
         {
-            HttpContent content1 = new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json");
+            HttpContent requestContent = new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json");
 
 
             try
@@ -238,7 +238,7 @@ namespace FenreRel.Core.Service
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/json");
                     client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token);
-                    using (var response = await client.PostAsync(EnvironmentSetting.API_URL + "/api/LocationAPI/SaveLocation", content1))
+                    using (var response = await client.PostAsync(EnvironmentSetting.API_URL + "/api/LocationAPI/SaveLocation", requestContent))
                     {
                         if (response.IsSuccessStatusCode && response.StatusCode == System.Net.HttpStatusCode.OK)
                         {

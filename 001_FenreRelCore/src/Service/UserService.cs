@@ -15,7 +15,7 @@ namespace FenreRel.Core.Service
         /// </summary>
         public async Task<KeyValuePair<int, string>> Login(string email, string password)
         {
-            HttpContent content1 = new FormUrlEncodedContent(new Dictionary<string, string>
+            HttpContent requestContent = new FormUrlEncodedContent(new Dictionary<string, string>
             {
                 { "grant_type", "password" },
                 { "username", email },
@@ -25,7 +25,7 @@ namespace FenreRel.Core.Service
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    using (var response = await client.PostAsync(EnvironmentSetting.API_URL + "/token", content1))
+                    using (var response = await client.PostAsync(EnvironmentSetting.API_URL + "/token", requestContent))
                     {
                         var data = await response.Content.ReadAsStringAsync();
                         if (response.IsSuccessStatusCode && response.StatusCode == System.Net.HttpStatusCode.OK)
@@ -45,14 +45,14 @@ namespace FenreRel.Core.Service
         public async Task<KeyValuePair<int, string>> ChangePassword(string token, string oldPassword, string newPassword, string confirmPassword)
         {
             var model = new { OldPassword = oldPassword, NewPassword = newPassword, ConfirmPassword = confirmPassword };
-            HttpContent content1 = new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json");
+            HttpContent requestContent = new StringContent(JsonConvert.SerializeObject(model), Encoding.UTF8, "application/json");
             try
             {
                 using (HttpClient client = new HttpClient())
                 {
                     client.DefaultRequestHeaders.Add("Accept", "application/json");
                     client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token);
-                    using (var response = await client.PostAsync(EnvironmentSetting.API_URL + "/api/Account/ChangePassword", content1))
+                    using (var response = await client.PostAsync(EnvironmentSetting.API_URL + "/api/Account/ChangePassword", requestContent))
                     {
                         if (response.IsSuccessStatusCode && response.StatusCode == System.Net.HttpStatusCode.OK)
                         {
