@@ -11,9 +11,9 @@ namespace FenreRel.Core
         private static CartRepository cartRepository = new CartRepository();
 
 
-        public void AddCartItem(Product hotDog, int amount)
+        public void AddCartItem(Product product, int amount)
         {
-            cartRepository.AddCartItem(hotDog, amount);
+            cartRepository.AddCartItem(product, amount);
         }
 
         public Cart GetCart()

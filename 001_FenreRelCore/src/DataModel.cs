@@ -70,7 +70,7 @@ namespace FenreRel.Core
         /// The product this line refers to; several lines may hold the same product, since adding
         /// never merges.
         /// </summary>
-        public Product HotDog { get; set; }
+        public Product Product { get; set; }
         public int Amount { get; set; }
     }
 
@@ -84,10 +84,10 @@ namespace FenreRel.Core
     public class ProductGroup
     {
         public ProductGroup() { }
-        public int HotDogGroupId { get; set; }
+        public int ProductGroupId { get; set; }
         public string Title { get; set; }
         public string ImagePath { get; set; }
-        public List<Product> HotDogs { get; set; }
+        public List<Product> Products { get; set; }
 
     }
 
@@ -102,11 +102,11 @@ namespace FenreRel.Core
 
         public CartRepository() { }
 
-        public void AddCartItem(Product hotDog, int amount)
+        public void AddCartItem(Product product, int amount)
         {
             // Appends without checking the amount or existing lines, so adding one product twice
             // yields two separate lines.
-            MainCart.CartItems.Add(new CartItem { HotDog = hotDog, Amount = amount });
+            MainCart.CartItems.Add(new CartItem { Product = product, Amount = amount });
         }
 
         public Cart GetCart()

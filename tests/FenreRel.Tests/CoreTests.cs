@@ -192,7 +192,7 @@ namespace FenreRel.Tests
             var product = new Product { ProductId = 7, Name = "Rose", Price = 3 };
             new CartDataService().AddCartItem(product, 2);
             var cart = new CartDataService().GetCart();
-            Assert.Contains(cart.CartItems, i => i.HotDog == product && i.Amount == 2);
+            Assert.Contains(cart.CartItems, i => i.Product == product && i.Amount == 2);
         }
 
         [Fact]
