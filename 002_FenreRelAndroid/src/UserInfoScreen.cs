@@ -315,10 +315,10 @@ namespace FenreRelAndroid
 
                 polylineOptions.AddAll(pointsList);
 
-                polylineOptions.InvokeColor(ContextCompat.GetColor(this, 2131296354));
+                polylineOptions.InvokeColor(ContextCompat.GetColor(this, Resource.Color.route_line));
                 polylineOptions.InvokeWidth(15);
                 polylineOptions.Geodesic(true);
-                polylineOptions.InvokeColor(ContextCompat.GetColor(this, 2131296354));
+                polylineOptions.InvokeColor(ContextCompat.GetColor(this, Resource.Color.route_line));
                 polylineOptions.InvokeWidth(10);
 
                 // Each call adds a new line; lines drawn by earlier button taps stay on the map.
