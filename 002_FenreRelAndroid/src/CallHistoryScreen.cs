@@ -98,7 +98,7 @@ namespace FenreRelAndroid
 
 		private bool CheckAudioPermission()
 		{
-			if ((int)ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.RecordAudio) == (int)Android.Content.PM.Permission.Granted)
+			if (ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.RecordAudio) == Android.Content.PM.Permission.Granted)
 			{
 				return true;
 			}

@@ -478,7 +478,7 @@ namespace FenreRelAndroid
 		
 		void openPlaceCallActivity()
         {
-            if ((int)ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.RecordAudio) != (int)Android.Content.PM.Permission.Granted)
+            if (ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.RecordAudio) != Android.Content.PM.Permission.Granted)
             {
                 ActivityCompat.RequestPermissions(this, new String[] { Android.Manifest.Permission.RecordAudio }, 123);
                 return;

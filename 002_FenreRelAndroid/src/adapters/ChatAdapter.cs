@@ -123,7 +123,7 @@ namespace FenreRelAndroid.adapters
                     viewHolder.senderText.Background = null;
                     viewHolder.senderImage.Visibility = ViewStates.Gone;
                     viewHolder.receiverImage.Visibility = ViewStates.Gone;
-                    ((TextView)viewHolder.senderText).Text = conversation_list_collection.message;
+                    viewHolder.senderText.Text = conversation_list_collection.message;
                     viewHolder.senderTime.Text = conversation_list_collection.time;
                     viewHolder.senderText.Visibility = ViewStates.Visible;
                     viewHolder.senderTime.Visibility = ViewStates.Visible;
@@ -188,7 +188,7 @@ namespace FenreRelAndroid.adapters
                 {
                     viewHolder.receiverText.Background = null;
                     viewHolder.textTimeReceiver.Text = conversation_list_collection.time;
-                    ((TextView)viewHolder.receiverText).Text = conversation_list_collection.message;
+                    viewHolder.receiverText.Text = conversation_list_collection.message;
                     viewHolder.textTimeReceiver.Visibility = ViewStates.Visible;
                     viewHolder.receiverText.Visibility = ViewStates.Visible;
                     viewHolder.profile_pic.Visibility = ViewStates.Visible;
