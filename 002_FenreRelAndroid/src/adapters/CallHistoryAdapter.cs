@@ -46,12 +46,12 @@ namespace FenreRelAndroid.adapters
             {
                 CallingAdapterListViewHolder holder = holder1 as CallingAdapterListViewHolder;
                 tblCallLogModel callLogModel = arrayList[position];
-                string natewURL = callLogModel.image != null && callLogModel.image.StartsWith(EnvironmentSetting.API_URL + "/")
+                string imageUrl = callLogModel.image != null && callLogModel.image.StartsWith(EnvironmentSetting.API_URL + "/")
                     ? callLogModel.image
                     : EnvironmentSetting.API_URL + "/" + callLogModel.image;
-                callLogModel.image = natewURL;
+                callLogModel.image = imageUrl;
                 Picasso.With(context)
-                    .Load(natewURL)
+                    .Load(imageUrl)
                     .Resize(240, 240)
                     .CenterCrop()
                     .Into(holder.imageView);

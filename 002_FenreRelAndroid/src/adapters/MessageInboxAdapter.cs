@@ -48,12 +48,12 @@ namespace FenreRelAndroid.adapters
             {
                 MessageAdapterListViewHolder holder = holder1 as MessageAdapterListViewHolder;
                 MessageHistoryModel friendsModel = arrayList[position];
-                string natewURL = friendsModel.image != null && friendsModel.image.StartsWith(EnvironmentSetting.API_URL + "/")
+                string imageUrl = friendsModel.image != null && friendsModel.image.StartsWith(EnvironmentSetting.API_URL + "/")
                     ? friendsModel.image
                     : EnvironmentSetting.API_URL + "/" + friendsModel.image;
-                friendsModel.image = natewURL;
+                friendsModel.image = imageUrl;
                 Picasso.With(context)
-                    .Load(natewURL)
+                    .Load(imageUrl)
                     .Resize(240, 240)
                     .CenterCrop()
                     .Into(holder.imageView);
