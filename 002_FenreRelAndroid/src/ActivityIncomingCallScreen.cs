@@ -259,15 +259,15 @@ namespace FenreRelAndroid
                 return;
             }
             PromotionService serviceBanner = new PromotionService();
-            var loginStatusCode = await serviceBanner.GetBanner("Unregistered Users Call");
+            var bannerResponse = await serviceBanner.GetBanner("Unregistered Users Call");
 
-            if (loginStatusCode.Key == 200)
+            if (bannerResponse.Key == 200)
             {
-                string loginOutput = loginStatusCode.Value;
-                var loginObject = JsonConvert.DeserializeObject<List<BannerModel>>(loginOutput);
-                if (loginObject != null && loginObject.Count > 0)
+                string bannerJson = bannerResponse.Value;
+                var banners = JsonConvert.DeserializeObject<List<BannerModel>>(bannerJson);
+                if (banners != null && banners.Count > 0)
                 {
-                    string bannerImg = EnvironmentSetting.API_URL + "/" + loginObject.FirstOrDefault().BannerImage;
+                    string bannerImg = EnvironmentSetting.API_URL + "/" + banners.FirstOrDefault().BannerImage;
                     banner.Visibility = ViewStates.Visible;
                     Picasso.With(this).Load(bannerImg).Into(banner);
                 }
