@@ -68,20 +68,20 @@ namespace FenreRelAndroid
         }
         public void UnActivtePreviousDot(int position)
         {
-            // For page 3, p1 resets dot3 and p2 resets dot5. Page 0 has no dot to its left, and p2
-            // stops at dot20.
-            var p1 = position;
-            var p2 = position + 2;
-            if (p1 > 0)
+            // For page 3, previousDot resets dot3 and nextDot resets dot5. Page 0 has no dot to
+            // its left, and nextDot stops at dot20.
+            var previousDot = position;
+            var nextDot = position + 2;
+            if (previousDot > 0)
             {
                 int id = (int)typeof(Resource.Id).GetField("dot" + position).GetValue(null);
                 var activity = this._context as Activity;
                 var dot = (ImageView)activity.FindViewById(id);
                 dot.SetImageResource(Resource.Drawable.page_Indicator);
             }
-            if (p2 <= 20)
+            if (nextDot <= 20)
             {
-                int id = (int)typeof(Resource.Id).GetField("dot" + p2).GetValue(null);
+                int id = (int)typeof(Resource.Id).GetField("dot" + nextDot).GetValue(null);
                 var activity = this._context as Activity;
                 var dot = (ImageView)activity.FindViewById(id);
                 dot.SetImageResource(Resource.Drawable.page_Indicator);
