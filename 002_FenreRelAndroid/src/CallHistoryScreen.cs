@@ -75,9 +75,9 @@ namespace FenreRelAndroid
 				{
 					if (log.MissedCall == previousLog.MissedCall && log.IsOutgoing == previousLog.IsOutgoing && log.UserID == previousLog.UserID)
 					{
-						tblCallLogModel oldCount = dataModified.LastOrDefault();
-						oldCount.Count = oldCount.Count + 1;
-						dataModified[dataModified.Count - 1] = oldCount;
+						tblCallLogModel lastLog = dataModified.LastOrDefault();
+						lastLog.Count = lastLog.Count + 1;
+						dataModified[dataModified.Count - 1] = lastLog;
 					}
 					else
 					{

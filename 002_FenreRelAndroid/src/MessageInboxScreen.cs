@@ -58,8 +58,8 @@ namespace FenreRelAndroid
         async void getMessageList(){
             Utility.SaveCurrentActivityName("MessageHistoryScreen");
             ISharedPreferences sharedPrefrences = PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
-            string accessToken = sharedPrefrences.GetString("TOKEN", "");
-            userToken = JsonConvert.DeserializeObject<Token>(accessToken);
+            string tokenJson = sharedPrefrences.GetString("TOKEN", "");
+            userToken = JsonConvert.DeserializeObject<Token>(tokenJson);
             MessageApiService messageService = new MessageApiService();
 
             var resource = new List<MessageHistoryModel>();

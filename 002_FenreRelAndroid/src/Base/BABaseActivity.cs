@@ -112,12 +112,12 @@ namespace FenreRelAndroid.Base
                 mProgressDialog = null;
             }
         }
-        public void hideKeyBoard(Activity baRegisterActivity)
+        public void hideKeyBoard(Activity activity)
         {
             try
             {
-                InputMethodManager imm = (InputMethodManager)baRegisterActivity.GetSystemService(Context.InputMethodService);
-                imm.HideSoftInputFromWindow(baRegisterActivity.CurrentFocus?.WindowToken, HideSoftInputFlags.None);
+                InputMethodManager imm = (InputMethodManager)activity.GetSystemService(Context.InputMethodService);
+                imm.HideSoftInputFromWindow(activity.CurrentFocus?.WindowToken, HideSoftInputFlags.None);
             }
             catch (Exception ex)
             {
