@@ -376,13 +376,13 @@ namespace FenreRelAndroid
                 ISharedPreferences preferences = PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
                 var myJson = preferences.GetString("TOKEN", "");
                 _token = JsonConvert.DeserializeObject<Token>(myJson);
-                var _token1 = Utility.GetToken();
-                var email = _token1.userName;
+                var viewerToken = Utility.GetToken();
+                var email = viewerToken.userName;
 				
 				
 				// The first lookup is the logged-in viewer; its position becomes the route's
 				// source.
-				var loggedInUserInfo = await service.GetUserDetailByEmail(_token1.userName, _token.access_token);
+				var loggedInUserInfo = await service.GetUserDetailByEmail(viewerToken.userName, _token.access_token);
                 sourcelat = loggedInUserInfo.appUser.lat;
                 sourcelng = loggedInUserInfo.appUser.lng;
 
