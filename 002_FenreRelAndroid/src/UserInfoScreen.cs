@@ -388,8 +388,7 @@ namespace FenreRelAndroid
 
                 // The second lookup passes the intent's id as the email and gives the target,
                 // whose position becomes the destination.
-                var dataDetail = await service.GetUserDetailByEmail(userId, _token.access_token);
-                data = dataDetail;
+                data = await service.GetUserDetailByEmail(userId, _token.access_token);
 
                 destinationlat = data.appUser.lat;
                 destinationlng = data.appUser.lng;

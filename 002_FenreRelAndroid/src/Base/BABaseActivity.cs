@@ -160,8 +160,7 @@ namespace FenreRelAndroid.Base
             int digitCounter = 0;
             try
             {
-                var str = title;
-                var charArray = str.ToCharArray();
+                var charArray = title.ToCharArray();
                 foreach (var ch in charArray)
                 {
                     if (Java.Lang.Character.IsDigit(ch))

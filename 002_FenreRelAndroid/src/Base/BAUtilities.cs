@@ -125,8 +125,7 @@ namespace FenreRelAndroid.Base
         {
 
             DateTime dateTime = DateTime.ParseExact(dateString, "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
-            String str3 = dateTime.ToString("MMM dd, hh:mm:tt");
-            return str3;
+            return dateTime.ToString("MMM dd, hh:mm:tt");
         }
 
         public static DateTime getDateConversionDate(String dateString)
