@@ -62,9 +62,9 @@ namespace FenreRelAndroid
             userToken = JsonConvert.DeserializeObject<Token>(tokenJson);
             MessageApiService messageService = new MessageApiService();
 
-            var resource = new List<MessageHistoryModel>();
-            resource = await messageService.LoadMessageLogs(userToken.access_token);
-            messageRecycler.SetAdapter(new MessageInboxAdapter(this, resource, userToken));
+            var messageLogs = new List<MessageHistoryModel>();
+            messageLogs = await messageService.LoadMessageLogs(userToken.access_token);
+            messageRecycler.SetAdapter(new MessageInboxAdapter(this, messageLogs, userToken));
         }
 
         void showAviProgress()
