@@ -82,19 +82,19 @@ namespace FenreRelAndroid.adapters
                 viewHolder = (ViewHolder)convertView.Tag;
             }
 
-            Conversation_list conversation_list_collection = conversation_lists[position];
-            if (conversation_list_collection.sender_id == loggedInUser)
+            Conversation_list chatMessage = conversation_lists[position];
+            if (chatMessage.sender_id == loggedInUser)
             {
                 viewHolder.ll_send.Visibility = ViewStates.Visible;
                 viewHolder.ll_receive.Visibility = ViewStates.Gone;
-                if (Common.checkIfAttachment(conversation_list_collection.message))
+                if (Common.checkIfAttachment(chatMessage.message))
                 {
                     viewHolder.senderImage.Visibility = ViewStates.Visible;
-                    bool isVideo = Common.checkIfVideo(conversation_list_collection.message);
-                    string fileName = conversation_list_collection.message;
+                    bool isVideo = Common.checkIfVideo(chatMessage.message);
+                    string fileName = chatMessage.message;
                     if (isVideo)
                     {
-                        fileName = System.IO.Path.GetFileNameWithoutExtension(conversation_list_collection.message) + "_thumb.jpg";
+                        fileName = System.IO.Path.GetFileNameWithoutExtension(chatMessage.message) + "_thumb.jpg";
                     }
                     try
                     {
@@ -109,7 +109,7 @@ namespace FenreRelAndroid.adapters
                     {
                     }
                     viewHolder.receiverImage.Visibility = ViewStates.Gone;
-                    viewHolder.senderTime.Text = conversation_list_collection.time;
+                    viewHolder.senderTime.Text = chatMessage.time;
                     viewHolder.senderTime.Visibility = ViewStates.Visible;
                     viewHolder.senderText.Visibility = ViewStates.Gone;
                     viewHolder.profile_pic.Visibility = ViewStates.Gone;
@@ -123,15 +123,15 @@ namespace FenreRelAndroid.adapters
                     viewHolder.senderText.Background = null;
                     viewHolder.senderImage.Visibility = ViewStates.Gone;
                     viewHolder.receiverImage.Visibility = ViewStates.Gone;
-                    viewHolder.senderText.Text = conversation_list_collection.message;
-                    viewHolder.senderTime.Text = conversation_list_collection.time;
+                    viewHolder.senderText.Text = chatMessage.message;
+                    viewHolder.senderTime.Text = chatMessage.time;
                     viewHolder.senderText.Visibility = ViewStates.Visible;
                     viewHolder.senderTime.Visibility = ViewStates.Visible;
                     viewHolder.profile_pic.Visibility = ViewStates.Gone;
                     viewHolder.textTimeReceiver.Visibility = ViewStates.Gone;
                     viewHolder.receiverText.Visibility = ViewStates.Gone;
                     viewHolder.readStatus.Visibility = ViewStates.Visible;
-                    if (conversation_list_collection.read_status.Equals("Read"))
+                    if (chatMessage.read_status.Equals("Read"))
                     {
                         viewHolder.readStatus.SetImageResource(Resource.Drawable.doubletick);
                     }
@@ -151,13 +151,13 @@ namespace FenreRelAndroid.adapters
                     viewHolder.profile_pic.SetImageDrawable(ChattingScreen.ivUser.Drawable);
                 }
 
-                if (Common.checkIfAttachment(conversation_list_collection.message))
+                if (Common.checkIfAttachment(chatMessage.message))
                 {
                     viewHolder.receiverImage.Visibility = ViewStates.Visible;
-                    string fileName = conversation_list_collection.message;
-                    if (Common.checkIfVideo(conversation_list_collection.message))
+                    string fileName = chatMessage.message;
+                    if (Common.checkIfVideo(chatMessage.message))
                     {
-                        fileName = System.IO.Path.GetFileNameWithoutExtension(conversation_list_collection.message) + "_thumb.jpg";
+                        fileName = System.IO.Path.GetFileNameWithoutExtension(chatMessage.message) + "_thumb.jpg";
                     }
 
                     try
@@ -175,7 +175,7 @@ namespace FenreRelAndroid.adapters
                     }
                     viewHolder.senderImage.Visibility = ViewStates.Gone;
                     viewHolder.receiverImage.Visibility = ViewStates.Visible;
-                    viewHolder.textTimeReceiver.Text = conversation_list_collection.time;
+                    viewHolder.textTimeReceiver.Text = chatMessage.time;
                     viewHolder.textTimeReceiver.Visibility = ViewStates.Visible;
                     viewHolder.profile_pic.Visibility = ViewStates.Gone;
                     viewHolder.receiverText.Visibility = ViewStates.Gone;
@@ -187,8 +187,8 @@ namespace FenreRelAndroid.adapters
                 else
                 {
                     viewHolder.receiverText.Background = null;
-                    viewHolder.textTimeReceiver.Text = conversation_list_collection.time;
-                    viewHolder.receiverText.Text = conversation_list_collection.message;
+                    viewHolder.textTimeReceiver.Text = chatMessage.time;
+                    viewHolder.receiverText.Text = chatMessage.message;
                     viewHolder.textTimeReceiver.Visibility = ViewStates.Visible;
                     viewHolder.receiverText.Visibility = ViewStates.Visible;
                     viewHolder.profile_pic.Visibility = ViewStates.Visible;
@@ -205,16 +205,16 @@ namespace FenreRelAndroid.adapters
             viewHolder.senderImage.Click -= viewHolder.senderImageClickHandler;
             viewHolder.senderImageClickHandler = (sender, e) =>
             {
-                if (Common.checkIfImage(conversation_list_collection.message))
+                if (Common.checkIfImage(chatMessage.message))
                 {
-                    string path = EnvironmentSetting.API_URL + "/media/chat/" + conversation_list_collection.message;
+                    string path = EnvironmentSetting.API_URL + "/media/chat/" + chatMessage.message;
                     Intent intent = new Intent(context, typeof(FullScreenImageViewer));
                     intent.PutExtra("aa", path);
                     context.StartActivity(intent);
                 }
-                else if (Common.checkIfVideo(conversation_list_collection.message))
+                else if (Common.checkIfVideo(chatMessage.message))
                 {
-                    string path = EnvironmentSetting.API_URL + "/media/chat/" + conversation_list_collection.message;
+                    string path = EnvironmentSetting.API_URL + "/media/chat/" + chatMessage.message;
                     Intent intent = new Intent(context, typeof(FullScreenVideoPlayer));
                     intent.PutExtra("aa", path);
                     context.StartActivity(intent);
@@ -224,16 +224,16 @@ namespace FenreRelAndroid.adapters
             viewHolder.receiverImage.Click -= viewHolder.receiverImageClickHandler;
             viewHolder.receiverImageClickHandler = (sender, e) =>
             {
-                if (Common.checkIfImage(conversation_list_collection.message))
+                if (Common.checkIfImage(chatMessage.message))
                 {
-                    string path = EnvironmentSetting.API_URL + "/media/chat/" + conversation_list_collection.message;
+                    string path = EnvironmentSetting.API_URL + "/media/chat/" + chatMessage.message;
                     Intent intent = new Intent(context, typeof(FullScreenImageViewer));
                     intent.PutExtra("aa", path);
                     context.StartActivity(intent);
                 }
-                else if (Common.checkIfVideo(conversation_list_collection.message))
+                else if (Common.checkIfVideo(chatMessage.message))
                 {
-                    string path = EnvironmentSetting.API_URL + "/media/chat/" + conversation_list_collection.message;
+                    string path = EnvironmentSetting.API_URL + "/media/chat/" + chatMessage.message;
                     Intent intent = new Intent(context, typeof(FullScreenVideoPlayer));
                     intent.PutExtra("aa", path);
                     context.StartActivity(intent);
