@@ -1,102 +1,74 @@
 /*
- * Exposes the native recorder's single local-audio listener as three .NET events: buffer captured,
- * recording started and recording stopped. All three share one listener implementor, held through
- * a weak reference, which is created and registered with the static SetLocalAudioListener on the
- * first subscription to any of them. Each add or remove only edits that implementor's handler
- * lists. A removal detaches the Java listener by passing null once the implementor reports it has
- * no handlers left.
+ * Binds the voice engine's Java recorder class and exposes its static methods for installing a
+ * local-audio listener and muting the microphone. Each call resolves the class through class_ref
+ * and looks up its JNI method ID once, caching it. It then invokes the static method with a
+ * one-element argument array built on the stack.
  */
 using System;
 using Android.Runtime;
+#pragma warning disable 1591
 
 namespace Org.Webrtc.Galvalia.Voiceengine
 {
-    public partial class WebRtcAudioRecord
-    {
-        /// <summary>
-        /// Weak reference to the shared implementor. When its target is gone, the next subscription
-        /// creates and registers a fresh one instead of reusing it.
-        /// </summary>
-        WeakReference weak_implementor_SetLocalAudioListener;
+	[global::Android.Runtime.Register ("org/webrtc/galvalia/voiceengine/WebRtcAudioRecord", DoNotGenerateAcw=true)]
+	public partial class WebRtcAudioRecord : global::Java.Lang.Object {
+		internal static IntPtr java_class_handle;
 
-        public event EventHandler<Com.Galvalia.Android.Rtc.AudioBufferEventArgs> AudioBuffer
-        {
-            add
-            {
-                // Reuses the live implementor if there is one. Otherwise it builds one with the
-                // factory below and hands it to SetLocalAudioListener before attaching the
-                // handler.
-                Java.Interop.EventHelper.AddEventHandler<Com.Galvalia.Android.Rtc.ILocalAudioListener, Com.Galvalia.Android.Rtc.ILocalAudioListenerImplementor>(
-                        ref weak_implementor_SetLocalAudioListener,
-                        __CreateILocalAudioListenerImplementor,
-                        SetLocalAudioListener,
-                        (__h) => __h.OnAudioBufferHandler += value);
-            }
+		/// <summary>
+		/// FindClass fills java_class_handle on first use and returns the cached handle afterwards.
+		/// </summary>
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("org/webrtc/galvalia/voiceengine/WebRtcAudioRecord", ref java_class_handle);
+			}
+		}
 
-            remove
-            {
-                // Detaches the handler first. The Java listener is set to null and the weak
-                // reference cleared only when __IsEmpty holds, so registration stays in place
-                // while the implementor still reports handlers.
-                Java.Interop.EventHelper.RemoveEventHandler<Com.Galvalia.Android.Rtc.ILocalAudioListener, Com.Galvalia.Android.Rtc.ILocalAudioListenerImplementor>(
-                        ref weak_implementor_SetLocalAudioListener,
-                        Com.Galvalia.Android.Rtc.ILocalAudioListenerImplementor.__IsEmpty,
-                        (v) => WebRtcAudioRecord.SetLocalAudioListener(null),
-                        (__h) => __h.OnAudioBufferHandler -= value);
-            }
-        }
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
 
-        public event EventHandler<Com.Galvalia.Android.Rtc.AudioRecordingStartedEventArgs> AudioRecordingStarted
-        {
-            add
-            {
-                Java.Interop.EventHelper.AddEventHandler<Com.Galvalia.Android.Rtc.ILocalAudioListener, Com.Galvalia.Android.Rtc.ILocalAudioListenerImplementor>(
-                        ref weak_implementor_SetLocalAudioListener,
-                        __CreateILocalAudioListenerImplementor,
-                        SetLocalAudioListener,
-                        (__h) => __h.OnAudioRecordingStartedHandler += value);
-            }
+		protected override global::System.Type ThresholdType {
+			get { return typeof (WebRtcAudioRecord); }
+		}
 
-            remove
-            {
-                Java.Interop.EventHelper.RemoveEventHandler<Com.Galvalia.Android.Rtc.ILocalAudioListener, Com.Galvalia.Android.Rtc.ILocalAudioListenerImplementor>(
-                        ref weak_implementor_SetLocalAudioListener,
-                        Com.Galvalia.Android.Rtc.ILocalAudioListenerImplementor.__IsEmpty,
-                        (v) => WebRtcAudioRecord.SetLocalAudioListener(null),
-                        (__h) => __h.OnAudioRecordingStartedHandler -= value);
-            }
-        }
+		/// <summary>
+		/// The runtime uses this constructor to wrap an existing Java object. Transfer says whether
+		/// this wrapper takes ownership of the reference.
+		/// </summary>
+		protected WebRtcAudioRecord (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
 
+		static IntPtr id_SetLocalAudioListener_Lcom_galvalia_android_rtc_LocalAudioListener_;
+		[global::Android.Runtime.Register ("SetLocalAudioListener", "(Lcom/galvalia/android/rtc/LocalAudioListener;)V", "")]
+		public static unsafe void SetLocalAudioListener (global::Com.Galvalia.Android.Rtc.ILocalAudioListener p0)
+		{
+			// A zero ID means the lookup has not happened yet. The signature must match the Java
+			// method exactly, or the lookup fails.
+			if (id_SetLocalAudioListener_Lcom_galvalia_android_rtc_LocalAudioListener_ == IntPtr.Zero)
+				id_SetLocalAudioListener_Lcom_galvalia_android_rtc_LocalAudioListener_ = JNIEnv.GetStaticMethodID (class_ref, "SetLocalAudioListener", "(Lcom/galvalia/android/rtc/LocalAudioListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				// A null listener becomes a null Java reference, which the event remove accessors
+				// use to detach the listener.
+				__args [0] = new JValue (p0);
+			JNIEnv.CallStaticVoidMethod (class_ref, id_SetLocalAudioListener_Lcom_galvalia_android_rtc_LocalAudioListener_, __args);
+			} finally {
+			}
+		}
 
-        public event EventHandler<Com.Galvalia.Android.Rtc.AudioRecordingStoppedEventArgs> AudioRecordingStopped
-        {
-            add
-            {
-                Java.Interop.EventHelper.AddEventHandler<Com.Galvalia.Android.Rtc.ILocalAudioListener, Com.Galvalia.Android.Rtc.ILocalAudioListenerImplementor>(
-                        ref weak_implementor_SetLocalAudioListener,
-                        __CreateILocalAudioListenerImplementor,
-                        SetLocalAudioListener,
-                        (__h) => __h.OnAudioRecordingStoppedHandler += value);
-            }
-
-            remove
-            {
-                Java.Interop.EventHelper.RemoveEventHandler<Com.Galvalia.Android.Rtc.ILocalAudioListener, Com.Galvalia.Android.Rtc.ILocalAudioListenerImplementor>(
-                        ref weak_implementor_SetLocalAudioListener,
-                        Com.Galvalia.Android.Rtc.ILocalAudioListenerImplementor.__IsEmpty,
-                        (v) => WebRtcAudioRecord.SetLocalAudioListener(null),
-                        (__h) => __h.OnAudioRecordingStoppedHandler -= value);
-            }
-        }
-
-
-        /// <summary>
-        /// Factory passed to AddEventHandler and called only when no live implementor exists. It
-        /// hands this instance to the new implementor.
-        /// </summary>
-        Com.Galvalia.Android.Rtc.ILocalAudioListenerImplementor __CreateILocalAudioListenerImplementor()
-        {
-            return new Com.Galvalia.Android.Rtc.ILocalAudioListenerImplementor(this);
-        }
-    }
+		static IntPtr id_setMicrophoneMute_Z;
+		[global::Android.Runtime.Register ("setMicrophoneMute", "(Z)V", "")]
+		public static unsafe void SetMicrophoneMute (bool p0)
+		{
+			if (id_setMicrophoneMute_Z == IntPtr.Zero)
+				id_setMicrophoneMute_Z = JNIEnv.GetStaticMethodID (class_ref, "setMicrophoneMute", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+			JNIEnv.CallStaticVoidMethod (class_ref, id_setMicrophoneMute_Z, __args);
+			} finally {
+			}
+		}
+	}
 }
