@@ -2,106 +2,70 @@ using System;
 using Android.Runtime;
 
 namespace Com.Galvalia.Android.Rtc.Calling {
-    public partial class CallEndCause {
-
-	static IntPtr CANCELED_jfieldId;
-
-	[global::Android.Runtime.Register ("CANCELED")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallEndCause Canceled {
-		get {
-			if (CANCELED_jfieldId == IntPtr.Zero)
-				CANCELED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "CANCELED", "Lcom/galvalia/android/rtc/calling/CallEndCause;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallEndCause> (JNIEnv.GetStaticObjectField (class_ref, CANCELED_jfieldId), JniHandleOwnership.TransferLocalRef);
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.galvalia.android.rtc.calling']/class[@name='CallEndCause']"
+	[global::Android.Runtime.Register ("com/galvalia/android/rtc/calling/CallEndCause", DoNotGenerateAcw=true)]
+	public sealed partial class CallEndCause : global::Java.Lang.Enum {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/galvalia/android/rtc/calling/CallEndCause", ref java_class_handle);
+			}
 		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (CallEndCause); }
+		}
+
+		internal CallEndCause (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_getValue;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.galvalia.android.rtc.calling']/class[@name='CallEndCause']/method[@name='getValue' and count(parameter)=0]"
+		public int Value {
+			[global::Android.Runtime.Register ("getValue", "()I", "GetGetValueHandler")]
+			get {
+				if (id_getValue == IntPtr.Zero)
+					id_getValue = JNIEnv.GetMethodID (class_ref, "getValue", "()I");
+				try {
+					return JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_getValue);
+				} finally {
+				}
+			}
+		}
+
+		static IntPtr id_valueOf_Ljava_lang_String_;
+		[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Lcom/galvalia/android/rtc/calling/CallEndCause;", "")]
+		public static unsafe global::Com.Galvalia.Android.Rtc.Calling.CallEndCause ValueOf (string p0)
+		{
+			if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
+				id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/galvalia/android/rtc/calling/CallEndCause;");
+			IntPtr native_name = JNIEnv.NewString (p0);
+			try {
+				JValue* args = stackalloc JValue [1];
+				args [0] = new JValue (native_name);
+				IntPtr result = JNIEnv.CallStaticObjectMethod (class_ref, id_valueOf_Ljava_lang_String_, args);
+				return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallEndCause> (result, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_name);
+			}
+		}
+
+		static IntPtr id_values;
+		[global::Android.Runtime.Register ("values", "()[Lcom/galvalia/android/rtc/calling/CallEndCause;", "")]
+		public static global::Com.Galvalia.Android.Rtc.Calling.CallEndCause[] Values ()
+		{
+			if (id_values == IntPtr.Zero)
+				id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lcom/galvalia/android/rtc/calling/CallEndCause;");
+			try {
+				IntPtr result = JNIEnv.CallStaticObjectMethod (class_ref, id_values);
+				return (global::Com.Galvalia.Android.Rtc.Calling.CallEndCause[]) JNIEnv.GetArray (result, JniHandleOwnership.TransferLocalRef, typeof (global::Com.Galvalia.Android.Rtc.Calling.CallEndCause));
+			} finally {
+			}
+		}
+
 	}
 
-	static IntPtr DENIED_jfieldId;
-
-	[global::Android.Runtime.Register ("DENIED")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallEndCause Denied {
-		get {
-			if (DENIED_jfieldId == IntPtr.Zero)
-				DENIED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "DENIED", "Lcom/galvalia/android/rtc/calling/CallEndCause;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallEndCause> (JNIEnv.GetStaticObjectField (class_ref, DENIED_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-	static IntPtr FAILURE_jfieldId;
-
-	[global::Android.Runtime.Register ("FAILURE")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallEndCause Failure {
-		get {
-			if (FAILURE_jfieldId == IntPtr.Zero)
-				FAILURE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "FAILURE", "Lcom/galvalia/android/rtc/calling/CallEndCause;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallEndCause> (JNIEnv.GetStaticObjectField (class_ref, FAILURE_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-	static IntPtr HUNG_UP_jfieldId;
-
-	[global::Android.Runtime.Register ("HUNG_UP")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallEndCause HungUp {
-		get {
-			if (HUNG_UP_jfieldId == IntPtr.Zero)
-				HUNG_UP_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "HUNG_UP", "Lcom/galvalia/android/rtc/calling/CallEndCause;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallEndCause> (JNIEnv.GetStaticObjectField (class_ref, HUNG_UP_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-	static IntPtr NONE_jfieldId;
-
-	[global::Android.Runtime.Register ("NONE")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallEndCause None {
-		get {
-			if (NONE_jfieldId == IntPtr.Zero)
-				NONE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "NONE", "Lcom/galvalia/android/rtc/calling/CallEndCause;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallEndCause> (JNIEnv.GetStaticObjectField (class_ref, NONE_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-	static IntPtr NO_ANSWER_jfieldId;
-
-	[global::Android.Runtime.Register ("NO_ANSWER")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallEndCause NoAnswer {
-		get {
-			if (NO_ANSWER_jfieldId == IntPtr.Zero)
-				NO_ANSWER_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "NO_ANSWER", "Lcom/galvalia/android/rtc/calling/CallEndCause;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallEndCause> (JNIEnv.GetStaticObjectField (class_ref, NO_ANSWER_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-	static IntPtr OTHER_DEVICE_ANSWERED_jfieldId;
-
-	[global::Android.Runtime.Register ("OTHER_DEVICE_ANSWERED")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallEndCause OtherDeviceAnswered {
-		get {
-			if (OTHER_DEVICE_ANSWERED_jfieldId == IntPtr.Zero)
-				OTHER_DEVICE_ANSWERED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "OTHER_DEVICE_ANSWERED", "Lcom/galvalia/android/rtc/calling/CallEndCause;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallEndCause> (JNIEnv.GetStaticObjectField (class_ref, OTHER_DEVICE_ANSWERED_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-	static IntPtr TIMEOUT_jfieldId;
-
-	[global::Android.Runtime.Register ("TIMEOUT")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallEndCause Timeout {
-		get {
-			if (TIMEOUT_jfieldId == IntPtr.Zero)
-				TIMEOUT_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "TIMEOUT", "Lcom/galvalia/android/rtc/calling/CallEndCause;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallEndCause> (JNIEnv.GetStaticObjectField (class_ref, TIMEOUT_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-	static IntPtr TRANSFERRED_jfieldId;
-
-	[global::Android.Runtime.Register ("TRANSFERRED")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallEndCause Transferred {
-		get {
-			if (TRANSFERRED_jfieldId == IntPtr.Zero)
-				TRANSFERRED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "TRANSFERRED", "Lcom/galvalia/android/rtc/calling/CallEndCause;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallEndCause> (JNIEnv.GetStaticObjectField (class_ref, TRANSFERRED_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-    }
 }

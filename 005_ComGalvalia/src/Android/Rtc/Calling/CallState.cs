@@ -2,62 +2,55 @@ using System;
 using Android.Runtime;
 
 namespace Com.Galvalia.Android.Rtc.Calling {
-    public partial class CallState {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.galvalia.android.rtc.calling']/class[@name='CallState']"
+	[global::Android.Runtime.Register ("com/galvalia/android/rtc/calling/CallState", DoNotGenerateAcw=true)]
+	public sealed partial class CallState : global::Java.Lang.Enum {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/galvalia/android/rtc/calling/CallState", ref java_class_handle);
+			}
+		}
 
-	static IntPtr ENDED_jfieldId;
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
 
-	[global::Android.Runtime.Register ("ENDED")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallState Ended {
-		get {
-			if (ENDED_jfieldId == IntPtr.Zero)
-				ENDED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "ENDED", "Lcom/galvalia/android/rtc/calling/CallState;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallState> (JNIEnv.GetStaticObjectField (class_ref, ENDED_jfieldId), JniHandleOwnership.TransferLocalRef);
+		protected override global::System.Type ThresholdType {
+			get { return typeof (CallState); }
+		}
+
+		internal CallState (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_valueOf_Ljava_lang_String_;
+		[global::Android.Runtime.Register ("valueOf", "(Ljava/lang/String;)Lcom/galvalia/android/rtc/calling/CallState;", "")]
+		public static unsafe global::Com.Galvalia.Android.Rtc.Calling.CallState ValueOf (string p0)
+		{
+			if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
+				id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/galvalia/android/rtc/calling/CallState;");
+			IntPtr native_name = JNIEnv.NewString (p0);
+			try {
+				JValue* args = stackalloc JValue [1];
+				args [0] = new JValue (native_name);
+				IntPtr result = JNIEnv.CallStaticObjectMethod (class_ref, id_valueOf_Ljava_lang_String_, args);
+				return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallState> (result, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_name);
+			}
+		}
+
+		static IntPtr id_values;
+		[global::Android.Runtime.Register ("values", "()[Lcom/galvalia/android/rtc/calling/CallState;", "")]
+		public static global::Com.Galvalia.Android.Rtc.Calling.CallState[] Values ()
+		{
+			if (id_values == IntPtr.Zero)
+				id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lcom/galvalia/android/rtc/calling/CallState;");
+			try {
+				IntPtr result = JNIEnv.CallStaticObjectMethod (class_ref, id_values);
+				return (global::Com.Galvalia.Android.Rtc.Calling.CallState[]) JNIEnv.GetArray (result, JniHandleOwnership.TransferLocalRef, typeof (global::Com.Galvalia.Android.Rtc.Calling.CallState));
+			} finally {
+			}
 		}
 	}
 
-	static IntPtr ESTABLISHED_jfieldId;
-
-	[global::Android.Runtime.Register ("ESTABLISHED")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallState Established {
-		get {
-			if (ESTABLISHED_jfieldId == IntPtr.Zero)
-				ESTABLISHED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "ESTABLISHED", "Lcom/galvalia/android/rtc/calling/CallState;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallState> (JNIEnv.GetStaticObjectField (class_ref, ESTABLISHED_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-	static IntPtr INITIATING_jfieldId;
-
-	[global::Android.Runtime.Register ("INITIATING")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallState Initiating {
-		get {
-			if (INITIATING_jfieldId == IntPtr.Zero)
-				INITIATING_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "INITIATING", "Lcom/galvalia/android/rtc/calling/CallState;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallState> (JNIEnv.GetStaticObjectField (class_ref, INITIATING_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-	static IntPtr PROGRESSING_jfieldId;
-
-	[global::Android.Runtime.Register ("PROGRESSING")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallState Progressing {
-		get {
-			if (PROGRESSING_jfieldId == IntPtr.Zero)
-				PROGRESSING_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "PROGRESSING", "Lcom/galvalia/android/rtc/calling/CallState;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallState> (JNIEnv.GetStaticObjectField (class_ref, PROGRESSING_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-	static IntPtr TRANSFERRING_jfieldId;
-
-	[global::Android.Runtime.Register ("TRANSFERRING")]
-	public static global::Com.Galvalia.Android.Rtc.Calling.CallState Transferring {
-		get {
-			if (TRANSFERRING_jfieldId == IntPtr.Zero)
-				TRANSFERRING_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "TRANSFERRING", "Lcom/galvalia/android/rtc/calling/CallState;");
-			return GetObject<global::Com.Galvalia.Android.Rtc.Calling.CallState> (JNIEnv.GetStaticObjectField (class_ref, TRANSFERRING_jfieldId), JniHandleOwnership.TransferLocalRef);
-		}
-	}
-
-    }
 }
