@@ -87,7 +87,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Service.Pubnub {
 				id_createSubscriber_Ljava_lang_String_Ljava_lang_String_Ljava_util_List_Ljava_lang_String_ILcom_galvalia_android_rtc_internal_natives_PubSubscriber_Ljava_util_concurrent_Executor_ = JNIEnv.GetMethodID (class_ref, "createSubscriber", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/List;Ljava/lang/String;ILcom/galvalia/android/rtc/internal/natives/PubSubscriber;Ljava/util/concurrent/Executor;)Lcom/galvalia/android/rtc/internal/service/pubnub/PubNubSubscriber;");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			IntPtr native_p1 = JNIEnv.NewString (p1);
-			IntPtr native_p2 = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p2);;
+			IntPtr native_p2 = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p2);
 			IntPtr native_p3 = JNIEnv.NewString (p3);
 			try {
 				JValue* __args = stackalloc JValue [7];
