@@ -36,8 +36,7 @@ namespace Com.Galvalia.Gson {
                 // TransferLocalRef lets GetString release the local reference to the Java string
                 // once it has been converted; if the Java method returns null, the managed result
                 // is null too.
-                string __rsval = JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_translateName_Ljava_lang_reflect_Field_, __args), JniHandleOwnership.TransferLocalRef);
-                return __rsval;
+                return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_translateName_Ljava_lang_reflect_Field_, __args), JniHandleOwnership.TransferLocalRef);
             } finally {
             } 
         }

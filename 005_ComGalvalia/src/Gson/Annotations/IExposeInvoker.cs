@@ -14,9 +14,7 @@ namespace Com.Galvalia.Gson.Annotations {
 			const string __id = "deserialize.()Z";
 
 			var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod (__id, this, null);
-			var __rsval = __rm;
-
-			return __rsval;
+			return __rm;
 		}
 		#endregion
 		#region I_methods_serialize__Z
@@ -26,9 +24,7 @@ namespace Com.Galvalia.Gson.Annotations {
 			const string __id = "serialize.()Z";
 
 			var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod (__id, this, null);
-			var __rsval = __rm;
-
-			return __rsval;
+			return __rm;
 		}
 		#endregion
 	}

@@ -15,9 +15,7 @@ namespace Com.Galvalia.Gson.Annotations {
 			const string __id = "nullSafe.()Z";
 
 			var __rm = _members.InstanceMethods.InvokeAbstractBooleanMethod (__id, this, null);
-			var __rsval = __rm;
-
-			return __rsval;
+			return __rm;
 		}
 		#endregion
 		#region I_methods_value__Ljava_lang_Class_
@@ -27,9 +25,7 @@ namespace Com.Galvalia.Gson.Annotations {
 			const string __id = "value.()Ljava/lang/Class;";
 
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-			var __rsval = global::Java.Lang.Object.GetObject<global::Java.Lang.Class> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-
-			return __rsval;
+			return global::Java.Lang.Object.GetObject<global::Java.Lang.Class> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 		#endregion
 	}

@@ -25,9 +25,7 @@ namespace Com.Galvalia.Gson.Annotations {
 			const string __id = "value.()Ljava/lang/String;";
 
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-			var __rsval = JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-
-			return __rsval;
+			return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 		#endregion
 	}

@@ -14,9 +14,7 @@ namespace Com.Galvalia.Gson.Annotations {
 			const string __id = "value.()D";
 
 			var __rm = _members.InstanceMethods.InvokeAbstractDoubleMethod (__id, this, null);
-			var __rsval = __rm;
-
-			return __rsval;
+			return __rm;
 		}
 		#endregion
 	}

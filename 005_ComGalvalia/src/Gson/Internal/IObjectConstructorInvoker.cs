@@ -15,9 +15,7 @@ namespace Com.Galvalia.Gson.Internal {
 			const string __id = "construct.()Ljava/lang/Object;";
 
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-			var __rsval = global::Java.Lang.Object.GetObject<Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-
-			return __rsval;
+			return global::Java.Lang.Object.GetObject<Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 		#endregion
 	}
