@@ -24,18 +24,18 @@ namespace Org.Webrtc.Galvalia
 			const string __id = "onTextureFrameCaptured.(III[FIJ)V";
 
 			// Convert the float[] array into a Java float[]
-			var value3 = JNIEnv.NewArray(p3);
+			var native_p3 = JNIEnv.NewArray(p3);
 
 			JniArgumentValue* args = stackalloc JniArgumentValue [6];
 			args [0] = new JniArgumentValue (p0);
 			args [1] = new JniArgumentValue (p1);
 			args [2] = new JniArgumentValue (p2);
-			args [3] = new JniArgumentValue (value3);
+			args [3] = new JniArgumentValue (native_p3);
 			args [4] = new JniArgumentValue (p4);
 			args [5] = new JniArgumentValue (p5);
 
 			_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, args);
-			JNIEnv.DeleteLocalRef (value3);
+			JNIEnv.DeleteLocalRef (native_p3);
 
 		}
 		#endregion
