@@ -43,11 +43,11 @@ namespace Com.Galvalia.Android.Rtc.Video
 
 		public IVideoFrameListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr test_class_ref = JNIEnv.GetObjectClass (Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			try {
-				class_ref = JNIEnv.NewGlobalRef (test_class_ref);
+				class_ref = JNIEnv.NewGlobalRef (local_ref);
 			} finally {
-				JNIEnv.DeleteLocalRef (test_class_ref);
+				JNIEnv.DeleteLocalRef (local_ref);
 			}
 		}
 
