@@ -7,7 +7,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Client
 	public interface IConnectivityListenerCallback : IJavaObject, IDisposable
 	{
 
-		[global::Android.Runtime.Register ("resendFailedRequests", "()V", "GetResendFailedRequestsHandler:Com.Galvalia.Android.Rtc.Internal.Client.IConnectivityListenerCallbackInvoker, zendaLix")]
+		[global::Android.Runtime.Register ("resendFailedRequests", "()V", "GetResendFailedRequestsHandler:Com.Galvalia.Android.Rtc.Internal.Client.IConnectivityListenerCallbackInvoker, sinchaarBinding")]
 		void ResendFailedRequests ();
 	}
 }

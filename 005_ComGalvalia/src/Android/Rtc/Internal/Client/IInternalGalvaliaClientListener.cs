@@ -7,7 +7,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Client
 	public interface IInternalGalvaliaClientListener : global::Com.Galvalia.Android.Rtc.IGalvaliaClientListener, IJavaObject, IDisposable
 	{
 
-		[global::Android.Runtime.Register ("onNotification", "(Lcom/galvalia/android/rtc/GalvaliaClient;Ljava/lang/String;Ljava/lang/String;)V", "GetOnNotification_Lcom_galvalia_android_rtc_GalvaliaClient_Ljava_lang_String_Ljava_lang_String_Handler:Com.Galvalia.Android.Rtc.Internal.Client.IInternalGalvaliaClientListenerInvoker, zendaLix")]
+		[global::Android.Runtime.Register ("onNotification", "(Lcom/galvalia/android/rtc/GalvaliaClient;Ljava/lang/String;Ljava/lang/String;)V", "GetOnNotification_Lcom_galvalia_android_rtc_GalvaliaClient_Ljava_lang_String_Ljava_lang_String_Handler:Com.Galvalia.Android.Rtc.Internal.Client.IInternalGalvaliaClientListenerInvoker, sinchaarBinding")]
 		void OnNotification (global::Com.Galvalia.Android.Rtc.IGalvaliaClient p0, string p1, string p2);
 	}
 }

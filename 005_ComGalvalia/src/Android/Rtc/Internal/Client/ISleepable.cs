@@ -7,7 +7,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Client
 	public interface ISleepable : IJavaObject, IDisposable
 	{
 
-		[global::Android.Runtime.Register ("sleep", "(J)V", "GetSleep_JHandler:Com.Galvalia.Android.Rtc.Internal.Client.ISleepableInvoker, zendaLix")]
+		[global::Android.Runtime.Register ("sleep", "(J)V", "GetSleep_JHandler:Com.Galvalia.Android.Rtc.Internal.Client.ISleepableInvoker, sinchaarBinding")]
 		void Sleep (long p0);
 	}
 }

@@ -7,10 +7,10 @@ namespace Com.Galvalia.Android.Rtc.Internal.Natives
 	public interface IPubPublisher : IJavaObject, IDisposable
 	{
 
-		[global::Android.Runtime.Register ("onPublishFailed", "(ILjava/lang/String;Ljava/lang/String;)V", "GetOnPublishFailed_ILjava_lang_String_Ljava_lang_String_Handler:Com.Galvalia.Android.Rtc.Internal.Natives.IPubPublisherInvoker, zendaLix")]
+		[global::Android.Runtime.Register ("onPublishFailed", "(ILjava/lang/String;Ljava/lang/String;)V", "GetOnPublishFailed_ILjava_lang_String_Ljava_lang_String_Handler:Com.Galvalia.Android.Rtc.Internal.Natives.IPubPublisherInvoker, sinchaarBinding")]
 		void OnPublishFailed (int p0, string p1, string p2);
 
-		[global::Android.Runtime.Register ("onPublishSuccess", "(Ljava/lang/String;)V", "GetOnPublishSuccess_Ljava_lang_String_Handler:Com.Galvalia.Android.Rtc.Internal.Natives.IPubPublisherInvoker, zendaLix")]
+		[global::Android.Runtime.Register ("onPublishSuccess", "(Ljava/lang/String;)V", "GetOnPublishSuccess_Ljava_lang_String_Handler:Com.Galvalia.Android.Rtc.Internal.Natives.IPubPublisherInvoker, sinchaarBinding")]
 		void OnPublishSuccess (string p0);
 	}
 }

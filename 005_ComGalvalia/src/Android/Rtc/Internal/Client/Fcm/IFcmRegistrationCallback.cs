@@ -7,7 +7,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Client.Fcm
 	public interface IFcmRegistrationCallback : IJavaObject, IDisposable
 	{
 
-		[global::Android.Runtime.Register ("onFcmRegistrationSucceeded", "(Lcom/galvalia/android/rtc/internal/client/fcm/PersistedToken;Ljava/lang/String;Ljava/lang/String;)V", "GetOnFcmRegistrationSucceeded_Lcom_galvalia_android_rtc_internal_client_fcm_PersistedToken_Ljava_lang_String_Ljava_lang_String_Handler:Com.Galvalia.Android.Rtc.Internal.Client.Fcm.IFcmRegistrationCallbackInvoker, zendaLix")]
+		[global::Android.Runtime.Register ("onFcmRegistrationSucceeded", "(Lcom/galvalia/android/rtc/internal/client/fcm/PersistedToken;Ljava/lang/String;Ljava/lang/String;)V", "GetOnFcmRegistrationSucceeded_Lcom_galvalia_android_rtc_internal_client_fcm_PersistedToken_Ljava_lang_String_Ljava_lang_String_Handler:Com.Galvalia.Android.Rtc.Internal.Client.Fcm.IFcmRegistrationCallbackInvoker, sinchaarBinding")]
 		void OnFcmRegistrationSucceeded (global::Com.Galvalia.Android.Rtc.Internal.Client.Fcm.PersistedToken p0, string p1, string p2);
 	}
 }

@@ -7,7 +7,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Client.Fcm
 	public interface ITokenRefreshCallback : IJavaObject, IDisposable
 	{
 
-		[global::Android.Runtime.Register ("onTokenRefreshNeeded", "()V", "GetOnTokenRefreshNeededHandler:Com.Galvalia.Android.Rtc.Internal.Client.Fcm.ITokenRefreshCallbackInvoker, zendaLix")]
+		[global::Android.Runtime.Register ("onTokenRefreshNeeded", "()V", "GetOnTokenRefreshNeededHandler:Com.Galvalia.Android.Rtc.Internal.Client.Fcm.ITokenRefreshCallbackInvoker, sinchaarBinding")]
 		void OnTokenRefreshNeeded ();
 	}
 }

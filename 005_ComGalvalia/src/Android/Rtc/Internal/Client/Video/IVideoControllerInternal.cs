@@ -8,10 +8,10 @@ namespace Com.Galvalia.Android.Rtc.Internal.Client.Video
 	{
 
 		long VideoFrameSink {
-			[global::Android.Runtime.Register ("getVideoFrameSink", "()J", "GetGetVideoFrameSinkHandler:Com.Galvalia.Android.Rtc.Internal.Client.Video.IVideoControllerInternalInvoker, zendaLix")] get;
+			[global::Android.Runtime.Register ("getVideoFrameSink", "()J", "GetGetVideoFrameSinkHandler:Com.Galvalia.Android.Rtc.Internal.Client.Video.IVideoControllerInternalInvoker, sinchaarBinding")] get;
 		}
 
-		[global::Android.Runtime.Register ("dispose", "()V", "GetDisposeHandler:Com.Galvalia.Android.Rtc.Internal.Client.Video.IVideoControllerInternalInvoker, zendaLix")]
+		[global::Android.Runtime.Register ("dispose", "()V", "GetDisposeHandler:Com.Galvalia.Android.Rtc.Internal.Client.Video.IVideoControllerInternalInvoker, sinchaarBinding")]
 		void Dispose ();
 	}
 }

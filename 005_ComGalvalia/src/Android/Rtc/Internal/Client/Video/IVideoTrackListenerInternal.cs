@@ -7,7 +7,7 @@ namespace Com.Galvalia.Android.Rtc.Internal.Client.Video
 	public interface IVideoTrackListenerInternal : IJavaObject, IDisposable
 	{
 
-		[global::Android.Runtime.Register ("onVideoTrackAddedInternal", "(Ljava/lang/String;)V", "GetOnVideoTrackAddedInternal_Ljava_lang_String_Handler:Com.Galvalia.Android.Rtc.Internal.Client.Video.IVideoTrackListenerInternalInvoker, zendaLix")]
+		[global::Android.Runtime.Register ("onVideoTrackAddedInternal", "(Ljava/lang/String;)V", "GetOnVideoTrackAddedInternal_Ljava_lang_String_Handler:Com.Galvalia.Android.Rtc.Internal.Client.Video.IVideoTrackListenerInternalInvoker, sinchaarBinding")]
 		void OnVideoTrackAddedInternal (string p0);
 	}
 }
